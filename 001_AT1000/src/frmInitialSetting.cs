@@ -23,6 +23,21 @@ namespace AT_1000
         /// </summary>
         const int DEFAULT_GROUP_INDEX = 0;
 
+        #region 列挙
+        /// <summary>通報先一覧（dgvCall）の列</summary>
+        enum DataGridViewIndex { CALL_ID = 0, ENABLE, TYPE, LINE_TYPE, NUMBER_MESSAGE, AUTHENTICATION, MESSAGE }
+        /// <summary>通報先種別</summary>
+        enum DownLoadCallType { TELNUMBER = 0, SMS }
+        /// <summary>回線種別</summary>
+        enum DownLoadLineType { DIAL = 0, PUSH }
+        /// <summary>暗証番号使用</summary>
+        enum DownLoadPassnumEnable { ENABLE = 1 }
+        /// <summary>通報先の有効・無効</summary>
+        enum EnableValue { DISABLE = 0, ENABLE }
+        /// <summary>暗証番号の有効・無効</summary>
+        enum PassWordEnableValue { DISABLE = 0, ENABLE }
+        #endregion
+
         #region フォーム内で使用するテーブルを定義
         public List<T_LINEGROUP> _LineGrpTbl;
         public List<T_GROUP> _GrpTbl;

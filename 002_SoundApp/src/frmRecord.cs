@@ -5,7 +5,6 @@ using SoundApp.Data;
 using SoundApp.Control;
 using SoundApp.SoundLogic;
 using AT_1000;
-using AT_1000.MessageLogic;
 using AT_1000.SoundLogic;
 
 

@@ -3,7 +3,6 @@ using System.IO;
 using System.Windows.Forms;
 
 using AT_1000.SoundLogic;
-using AT_1000.DbAccess;
 
 using SoundApp.SoundLogic;
 

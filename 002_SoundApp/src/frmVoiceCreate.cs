@@ -13,7 +13,6 @@ using SoundApp.Control;
 using VoiceText;
 using AT_1000.Base;
 using System.IO;
-using SoundApp.Base;
 
 namespace SoundApp
 {

@@ -4716,12 +4716,12 @@ namespace AT_1000.Base
         /// &lt;AppData&gt;\&lt;CORPORAT_NAME&gt;\&lt;APP_NAME&gt;\&lt;subdir&gt;, with the database
         /// as at-1000.db in Reg or Temp.
         /// </summary>
-        public static string _DataBaseFilePath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + string.Format(@"\{0}\{1}\{2}\{3}", ProgramBase.CORPORAT_NAME, ProgramBase.APP_NAME, ProgramBase.SETTING_DIR, "at-1000.db");
-        public static string _DataBaseTempFilePath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + string.Format(@"\{0}\{1}\{2}\{3}", ProgramBase.CORPORAT_NAME, ProgramBase.APP_NAME, ProgramBase.TEMP_DIR, "at-1000.db");
+        public static string _DataBaseFilePath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), ProgramBase.CORPORAT_NAME, ProgramBase.APP_NAME, ProgramBase.SETTING_DIR, "at-1000.db");
+        public static string _DataBaseTempFilePath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), ProgramBase.CORPORAT_NAME, ProgramBase.APP_NAME, ProgramBase.TEMP_DIR, "at-1000.db");
 
-        public static string _RegPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + string.Format(@"\{0}\{1}\{2}", ProgramBase.CORPORAT_NAME, ProgramBase.APP_NAME, ProgramBase.SETTING_DIR);
-        public static string _FtpWorkPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + string.Format(@"\{0}\{1}\{2}", ProgramBase.CORPORAT_NAME, ProgramBase.APP_NAME, ProgramBase.WORK_DIR);
-        public static string _PcLogPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + string.Format(@"\{0}\{1}\{2}", ProgramBase.CORPORAT_NAME, ProgramBase.APP_NAME, ProgramBase.LOG_DIR);
+        public static string _RegPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), ProgramBase.CORPORAT_NAME, ProgramBase.APP_NAME, ProgramBase.SETTING_DIR);
+        public static string _FtpWorkPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), ProgramBase.CORPORAT_NAME, ProgramBase.APP_NAME, ProgramBase.WORK_DIR);
+        public static string _PcLogPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), ProgramBase.CORPORAT_NAME, ProgramBase.APP_NAME, ProgramBase.LOG_DIR);
 
         /// <summary>
         ///リスト奇数

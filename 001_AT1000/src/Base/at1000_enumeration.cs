@@ -412,4 +412,15 @@ namespace AT_1000.Base
         Manual = 0,
         Auto
     }
+
+    /// <summary>ログの処理区分（WriteTextLogのcodeに渡す）</summary>
+    public static class LogClassification
+    {
+        /// <summary>照会</summary>
+        public const int SELECT = 1;
+        /// <summary>登録・更新</summary>
+        public const int INSERTORUPDATE = 2;
+        /// <summary>システム</summary>
+        public const int SYSTEM = 3;
+    }
 }

@@ -147,7 +147,7 @@ namespace AT_1000.Database
             {
                 // Database file named DATABASE_NAME in the application's startup folder, opened
                 // without a password.
-                return string.Format(CSqLiteDefine.CONNECT_STRING_NONPASS, string.Format("{0}\\{1}", Application.StartupPath, CSqLiteDefine.DATABASE_NAME));
+                return string.Format(CSqLiteDefine.CONNECT_STRING_NONPASS, System.IO.Path.Combine(Application.StartupPath, CSqLiteDefine.DATABASE_NAME));
             }
         }
 

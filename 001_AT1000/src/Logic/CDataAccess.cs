@@ -355,7 +355,7 @@ namespace AT_1000.Logic
             // Calendars are regenerated only for groups whose day patterns include one with
             // UseFlag 1. The calendar table is read only afterwards, so the files get the
             // regenerated rows.
-            for (int idx = 1; idx <= AT_1000.Base.ProgramBase.CONST_MAX_SCHEDULE_CNT; idx++)
+            for (int idx = 1; idx <= AT_1000.Base.ProgramBase.MAX_GROUP_COUNT; idx++)
             {
                 if (DayPatternTbl.Any(x => x.GroupId == idx && x.UseFlag == 1))
                 {
@@ -456,7 +456,7 @@ namespace AT_1000.Logic
                 {
                     // There is one file per schedule group, named S01.ATD, S02.ATD and so on
                     // through the {3:D2} format. ScheduleSetImport opens the same names.
-                    for (int idx = 1; idx <= AT_1000.Base.ProgramBase.CONST_MAX_SCHEDULE_CNT; idx++)
+                    for (int idx = 1; idx <= AT_1000.Base.ProgramBase.MAX_GROUP_COUNT; idx++)
                     {
                         SSPath = string.Format("{0}\\{1}\\{2}{3:D2}{4}", FileName, "TIM", "S", idx, ".ATD");
                         using (MemoryStream ms = new MemoryStream())
@@ -483,7 +483,7 @@ namespace AT_1000.Logic
                     {
                         // If any group fails, all Sxx files are removed, so the card never holds a
                         // partial set.
-                        for (int idx = 1; idx <= AT_1000.Base.ProgramBase.CONST_MAX_SCHEDULE_CNT; idx++)
+                        for (int idx = 1; idx <= AT_1000.Base.ProgramBase.MAX_GROUP_COUNT; idx++)
                         {
                             SSPath = string.Format("{0}\\{1}\\{2}{3:D2}{4}", FileName, "TIM", "S", idx, ".ATD");
                             if (FileSystem.FileExists(SSPath)) { FileSystem.DeleteFile(SSPath); }
@@ -979,11 +979,11 @@ namespace AT_1000.Logic
             {
                 // The lists are padded to their full sizes, so the fixed indexes used below exist
                 // even though only the first entries get file data.
-                for (int i = 0; i < AT_1000.Base.ProgramBase.CONST_MAX_LINE_CNT; i++)
+                for (int i = 0; i < AT_1000.Base.ProgramBase.MAX_LINE_COUNT; i++)
                 {
                     LineGrpTbl.Add(new AT_1000.Entities.T_LINEGROUP());
                 }
-                for (int i = 0; i < AT_1000.Base.ProgramBase.CONST_MAX_CALL_CNT; i++)
+                for (int i = 0; i < AT_1000.Base.ProgramBase.MAX_CALL_TRANSFER_ID; i++)
                 {
                     CallTranTbl.Add(new AT_1000.Entities.T_CALLTRANSFER());
                 }
@@ -1232,7 +1232,7 @@ namespace AT_1000.Logic
             {
                 try
                 {
-                    for (int i = 1; i <= AT_1000.Base.ProgramBase.CONST_MAX_SCHEDULE_CNT; i++)
+                    for (int i = 1; i <= AT_1000.Base.ProgramBase.MAX_GROUP_COUNT; i++)
                     {
                         SSPath = string.Format("{0}\\{1}\\{2}{3:D2}{4}", FileName, "TIM", "S", i, ".ATD");
                         using (FileStream fs = File.Open(SSPath, FileMode.Open, FileAccess.Read, FileShare.Read))
@@ -1553,12 +1553,12 @@ namespace AT_1000.Logic
                 //チャンネル単位で読み込み
                 if (FolFile)
                 {
-                    // Without MSG.ATD, a full default table of CONST_MAX_MESSAGE_CNT rows is
+                    // Without MSG.ATD, a full default table of MAX_MESSAGE_COUNT rows is
                     // built, named "メッセージn" with wave files "nnn.dat". Rows are added to MesTbl,
                     // not merged into it.
                     if (!FileSystem.FileExists(MPath))
                     {
-                        for (int ms = 1; ms <= AT_1000.Base.ProgramBase.CONST_MAX_MESSAGE_CNT; ms++)
+                        for (int ms = 1; ms <= AT_1000.Base.ProgramBase.MAX_MESSAGE_COUNT; ms++)
                         {
                             AT_1000.Entities.T_MESSAGE TmpMes = new AT_1000.Entities.T_MESSAGE();
 
@@ -1682,7 +1682,7 @@ namespace AT_1000.Logic
 
                         // A file with a different number of records is rejected. This check is
                         // reached only when MSG.ATD exists.
-                        if (cnt != AT_1000.Base.ProgramBase.CONST_MAX_MESSAGE_CNT)
+                        if (cnt != AT_1000.Base.ProgramBase.MAX_MESSAGE_COUNT)
                         {
                             _ErrorMessage = "フォーマットエラー。（メッセージ）";
                             return false;
@@ -1704,7 +1704,7 @@ namespace AT_1000.Logic
                         ushort sum = this.MakeSum(buf);
                         SimpleHeaderInfo.CheckHeader(head, sum);
 
-                        for (int Idx = 0; Idx < AT_1000.Base.ProgramBase.CONST_MAX_MESSAGE_CNT; Idx++)
+                        for (int Idx = 0; Idx < AT_1000.Base.ProgramBase.MAX_MESSAGE_COUNT; Idx++)
                         {
                             // TelRecord bytes sit at payload offset 4, one per message, as written
                             // by UpdateOutouAtd. Values outside 0..2 fall back to 0.
@@ -2014,7 +2014,7 @@ namespace AT_1000.Logic
                                      Concat(new byte[] { (byte)LTmp.Day }).ToArray();
             bw.Write(buf);
             // 2401
-            for (int PatId = 1; PatId <= AT_1000.Base.ProgramBase.CONST_MAX_DAYPATTERN_CNT; PatId++)
+            for (int PatId = 1; PatId <= AT_1000.Base.ProgramBase.MAX_PATTERN_COUNT; PatId++)
             {
                 int cnt = DayStepTbl.Where(x => x.GroupId == GroupId && x.PatternId == PatId)
                                         .OrderBy(x => x.GroupId)
@@ -2028,7 +2028,7 @@ namespace AT_1000.Logic
 
         /// <summary>
         /// One pattern ID byte per calendar day in date order, then 0xff up to
-        /// CONST_MAX_CALENDAR_ID bytes and 8 more 0xff bytes. More rows than CONST_MAX_CALENDAR_ID
+        /// MAX_CALENDAR_DAY_SIZE bytes and 8 more 0xff bytes. More rows than MAX_CALENDAR_DAY_SIZE
         /// make the repeat count negative, and Enumerable.Repeat throws.
         /// </summary>
         private void WriteTimer(BinaryWriter bw, List<T_CALENDAR> CalendarTbl, int GroupId)
@@ -2046,16 +2046,16 @@ namespace AT_1000.Logic
                 cnt++;
             }
             // 残りは0xff埋め
-            bw.Write(Enumerable.Repeat<byte>(0xff, AT_1000.Base.ProgramBase.CONST_MAX_CALENDAR_ID - cnt).ToArray());
+            bw.Write(Enumerable.Repeat<byte>(0xff, AT_1000.Base.ProgramBase.MAX_CALENDAR_DAY_SIZE - cnt).ToArray());
             bw.Write(Enumerable.Repeat<byte>(0xff, 8).ToArray());
 
         }
 
         private void WriteMessageEnable(BinaryWriter bw, List<T_MESSAGE> MessgeTbl)
         {
-            // Reads indexes 1..CONST_MAX_MESSAGE_CNT, so the list needs CONST_MAX_MESSAGE_CNT + 1
+            // Reads indexes 1..MAX_MESSAGE_COUNT, so the list needs MAX_MESSAGE_COUNT + 1
             // entries. Entry 0 is not written.
-            for (int i = 1; i <= AT_1000.Base.ProgramBase.CONST_MAX_MESSAGE_CNT; i++)
+            for (int i = 1; i <= AT_1000.Base.ProgramBase.MAX_MESSAGE_COUNT; i++)
             {
                 bw.Write((byte)MessgeTbl[i].UseFlag);
             }
@@ -2064,7 +2064,7 @@ namespace AT_1000.Logic
         }
 
         /// <summary>
-        /// For each day pattern there are CONST_MAX_DAYSTEP_CNT + 1 four-byte slots: hour, minute,
+        /// For each day pattern there are MAX_STEP_COUNT + 1 four-byte slots: hour, minute,
         /// channel byte and zero, with unused slots filled with 0xff. Four more 0xff bytes end the
         /// table.
         /// </summary>
@@ -2074,7 +2074,7 @@ namespace AT_1000.Logic
             int cnt = 0;
             T_DAYSTEP PrevTmp = new T_DAYSTEP();
 
-            for (int PatId = 1; PatId <= AT_1000.Base.ProgramBase.CONST_MAX_DAYPATTERN_CNT; PatId++)
+            for (int PatId = 1; PatId <= AT_1000.Base.ProgramBase.MAX_PATTERN_COUNT; PatId++)
             {
                 cnt = 0;
                 var DayStTmp = DayStepTbl.Where(x => x.GroupId == GroupId && x.PatternId == PatId)
@@ -2087,7 +2087,7 @@ namespace AT_1000.Logic
                     bw.Write(buf);
                     cnt++;
                 }
-                bw.Write(Enumerable.Repeat<byte>(0xff, (AT_1000.Base.ProgramBase.CONST_MAX_DAYSTEP_CNT + 1 - cnt) * 4).ToArray());
+                bw.Write(Enumerable.Repeat<byte>(0xff, (AT_1000.Base.ProgramBase.MAX_STEP_COUNT + 1 - cnt) * 4).ToArray());
             }
             bw.Write(Enumerable.Repeat<byte>(0xff, 4).ToArray());
 
@@ -2095,7 +2095,7 @@ namespace AT_1000.Logic
 
         /// <summary>
         /// Writes 20 flag bytes, 1 where pattern ID 1..20 is used by this group, then one 12-byte
-        /// record per calendar day padded with 0xff records to CONST_MAX_CALENDAR_ID.
+        /// record per calendar day padded with 0xff records to MAX_CALENDAR_DAY_SIZE.
         /// ScheduleSetImport starts reading at offset 20 because of these flags.
         /// </summary>
         private void WriteSchedule(BinaryWriter bw, List<T_CALENDAR> CtblCal, int GroupId)
@@ -2135,7 +2135,7 @@ namespace AT_1000.Logic
                 cnt++;
             }
 
-            while (cnt < AT_1000.Base.ProgramBase.CONST_MAX_CALENDAR_ID)
+            while (cnt < AT_1000.Base.ProgramBase.MAX_CALENDAR_DAY_SIZE)
             {
                 buf = new byte[] { 0xff, 0xff, 0xff, 0xff, 0xff, 0xff, 0xff, 0xff, 0xff, 0xff, 0xff, 0xff };
                 bw.Write(buf);
@@ -2147,7 +2147,7 @@ namespace AT_1000.Logic
         /// <summary>
         /// For each pattern, writes one 12-byte record per step. Each record covers the previous
         /// step's start up to the current step's start. The last step ends at 24:00. 0xff records
-        /// then fill the table up to step index CONST_MAX_DAYSTEP_CNT + 1. StepTmp carries the
+        /// then fill the table up to step index MAX_STEP_COUNT + 1. StepTmp carries the
         /// previous step between iterations.
         /// </summary>
         private void WriteDayStep(BinaryWriter bw, List<T_DAYSTEP> DayStepTbl, int GroupId)
@@ -2157,7 +2157,7 @@ namespace AT_1000.Logic
 
             int cnt = 1;
 
-            for (int PatId = 1; PatId <= AT_1000.Base.ProgramBase.CONST_MAX_DAYPATTERN_CNT; PatId++)
+            for (int PatId = 1; PatId <= AT_1000.Base.ProgramBase.MAX_PATTERN_COUNT; PatId++)
             {
                 cnt = 1;
                 foreach (T_DAYSTEP Li in DayStepTbl.Where(x => x.GroupId == GroupId && x.PatternId == PatId)
@@ -2216,7 +2216,7 @@ namespace AT_1000.Logic
 
                 }
 
-                while (cnt <= (AT_1000.Base.ProgramBase.CONST_MAX_DAYSTEP_CNT + 1))
+                while (cnt <= (AT_1000.Base.ProgramBase.MAX_STEP_COUNT + 1))
                 {
                     buf = new byte[] { (byte)GroupId,
                                            (byte)PatId,
@@ -2743,7 +2743,7 @@ namespace AT_1000.Logic
                 if (LineSet)
                 {
                     // SxxxATD,STXXXATD,HLD.ATD,DPA.ATD,YSC.ATD削除
-                    for (int idx = 1; idx <= AT_1000.Base.ProgramBase.CONST_MAX_SCHEDULE_CNT; idx++)
+                    for (int idx = 1; idx <= AT_1000.Base.ProgramBase.MAX_GROUP_COUNT; idx++)
                     {
                         _FileName = string.Format("{0}\\{1}\\{2}{3:D2}{4}", OutFileName, "TIM", "S", idx, ".ATD");
                         if (FileSystem.FileExists(_FileName))

@@ -79,6 +79,14 @@ namespace AT_1000.Logic
             }
         }
 
+        /// <summary>
+        /// メッセージボックスの種類（SubCodeとして渡す）
+        /// </summary>
+        public enum eMessageBoxKind
+        {
+            ERROR_OK = 0,
+        }
+
         #region リストNo用定数
 
         // ここのリストNoは、オブジェクト直値文字列確認用と同じ内容で合致させいれる事

@@ -1,6 +1,6 @@
 using System;
 
-namespace AT_1000.Share
+namespace AT_1000.Base
 {
     #region 構造体
 

@@ -1,7 +1,6 @@
 using AT_1000.Base;
 using AT_1000.Database;
 using AT_1000.Entities;
-using AT_1000.MessageLogic;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -473,6 +473,23 @@ namespace AT_1000.SoundLogic
             PC_SOFTWARE = 0x02,
         }
 
+        /// <summary>
+        /// ファイル先頭のヘッダコード（RIFFはそのまま、ATはバイト順変換後の値）
+        /// </summary>
+        public enum HeaderId : uint
+        {
+            RIFF = STRING_RIFF,
+            AT = STRING_AT_HEADER_CODE,
+        }
+
+        /// <summary>
+        /// RIFFファイルの形式
+        /// </summary>
+        public enum FormatTag : uint
+        {
+            WAVE = STRING_WAVE,
+        }
+
         public enum Volume : byte
         {
             /// <summary>

@@ -46,7 +46,9 @@ namespace AT_1000.SoundLogic
     {
         FLOOR,
         CEIL,
-        ROUND
+        ROUND,
+        Format_MMSS,
+        Format_MMSSM
     };
 
     public enum TimeType
@@ -71,11 +73,11 @@ namespace AT_1000.SoundLogic
         public IntPtr lpData;                 // pointer to locked data block 
         public uint dwBufferLength;         // length of data block 
         public uint dwBytesRecorded;          // used for input only 
-        public uint dwUser;                  // for client's use 
+        public IntPtr dwUser;                // for client's use 
         public uint dwFlags;                 // assorted flags (see defines) 
         public uint dwLoops;                 // loop control counter 
         public IntPtr lpNext;                 // PWaveHdr, reserved for driver 
-        public uint reserved;                // reserved for driver 
+        public IntPtr reserved;              // reserved for driver 
     }
 
     /// <summary>waveOutOpen のコールバック種別</summary>

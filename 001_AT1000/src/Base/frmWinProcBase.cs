@@ -1,7 +1,7 @@
 using System.Windows.Forms;
 using AT_1000.SoundLogic;
 
-namespace SoundApp
+namespace AT_1000.Base
 {
     /// <summary>
     /// -----------------------
@@ -10,6 +10,11 @@ namespace SoundApp
     public class frmWinProcBase : Form
     {
         private System.ComponentModel.IContainer components;
+
+        /// <summary>
+        /// 次に表示する画面
+        /// </summary>
+        public AT_1000.Share.TabForm NextForm { get; set; }
 
         public frmWinProcBase()
         {
