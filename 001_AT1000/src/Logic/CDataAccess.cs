@@ -163,8 +163,8 @@ namespace AT_1000.Logic
             // header (identifier 0x00, file number 0x01). InitSetImport expects exactly these
             // identifiers.
             bool _Ret = true;
-            string SPath = string.Format("{0}\\{1}\\{2}", FileName, "SET", "SET.ATD");
-            string PPath = string.Format("{0}\\{1}\\{2}", FileName, "SET", "PCS.ATD");
+            string SPath = Path.Combine(FileName, "SET", "SET.ATD");
+            string PPath = Path.Combine(FileName, "SET", "PCS.ATD");
             AT_1000.Base.stInitSelect stInitSelect = new AT_1000.Base.stInitSelect();
             AT_1000.Base.stSetting stSetVal = new AT_1000.Base.stSetting();
             List<AT_1000.Entities.T_SETTING> SetTbl = new List<AT_1000.Entities.T_SETTING>();
@@ -211,9 +211,9 @@ namespace AT_1000.Logic
 
             // Must run before File.Open, because FileMode.Create makes the file but not its
             // folder.
-            if (!FileSystem.DirectoryExists(string.Format("{0}\\{1}", FileName, "SET")))
+            if (!FileSystem.DirectoryExists(Path.Combine(FileName, "SET")))
             {
-                FileSystem.CreateDirectory(string.Format("{0}\\{1}", FileName, "SET"));
+                FileSystem.CreateDirectory(Path.Combine(FileName, "SET"));
             }
 
             // データ格納
@@ -370,9 +370,9 @@ namespace AT_1000.Logic
                 _Ret = DbDS.ReadDayStepTbl(ref DayStepTbl, TempConnect);
             }
 
-            if (!FileSystem.DirectoryExists(string.Format("{0}\\{1}", FileName, "TIM")))
+            if (!FileSystem.DirectoryExists(Path.Combine(FileName, "TIM")))
             {
-                FileSystem.CreateDirectory(string.Format("{0}\\{1}", FileName, "TIM"));
+                FileSystem.CreateDirectory(Path.Combine(FileName, "TIM"));
             }
 
             // スケジュール年間設定ファイル作成
@@ -380,7 +380,7 @@ namespace AT_1000.Logic
             {
                 try
                 {
-                    SSPath = string.Format("{0}\\{1}\\{2}", FileName, "TIM", "SCH.ATD");
+                    SSPath = Path.Combine(FileName, "TIM", "SCH.ATD");
                     using (MemoryStream ms = new MemoryStream())
                     using (BinaryWriter bw = new BinaryWriter(ms, Encoding.GetEncoding("utf-8")))
                     using (FileStream fs = File.Open(SSPath, FileMode.Create, FileAccess.Write, FileShare.None))
@@ -405,7 +405,7 @@ namespace AT_1000.Logic
                 {
                     try
                     {
-                        SSPath = string.Format("{0}\\{1}\\{2}", FileName, "TIM", "SCH.ATD");
+                        SSPath = Path.Combine(FileName, "TIM", "SCH.ATD");
                         if (FileSystem.FileExists(SSPath)) { FileSystem.DeleteFile(SSPath); }
                     }
                     catch (Exception) { }
@@ -418,7 +418,7 @@ namespace AT_1000.Logic
             {
                 try
                 {
-                    STPath = string.Format("{0}\\{1}\\{2}", FileName, "TIM", "STP.ATD");
+                    STPath = Path.Combine(FileName, "TIM", "STP.ATD");
                     using (MemoryStream ms = new MemoryStream())
                     using (BinaryWriter bw = new BinaryWriter(ms, Encoding.GetEncoding("utf-8")))
                     using (FileStream fs = File.Open(STPath, FileMode.Create, FileAccess.Write, FileShare.None))
@@ -440,7 +440,7 @@ namespace AT_1000.Logic
                 {
                     try
                     {
-                        SSPath = string.Format("{0}\\{1}\\{2}", FileName, "TIM", "SCH.ATD");
+                        SSPath = Path.Combine(FileName, "TIM", "SCH.ATD");
                         if (FileSystem.FileExists(SSPath)) { FileSystem.DeleteFile(SSPath); }
                     }
                     catch (Exception) { }
@@ -458,7 +458,7 @@ namespace AT_1000.Logic
                     // through the {3:D2} format. ScheduleSetImport opens the same names.
                     for (int idx = 1; idx <= AT_1000.Base.ProgramBase.MAX_GROUP_COUNT; idx++)
                     {
-                        SSPath = string.Format("{0}\\{1}\\{2}{3:D2}{4}", FileName, "TIM", "S", idx, ".ATD");
+                        SSPath = Path.Combine(FileName, "TIM", string.Format("{0}{1:D2}{2}", "S", idx, ".ATD"));
                         using (MemoryStream ms = new MemoryStream())
                         using (BinaryWriter bw = new BinaryWriter(ms, Encoding.GetEncoding("utf-8")))
                         using (FileStream fs = File.Open(SSPath, FileMode.Create, FileAccess.Write, FileShare.None))
@@ -485,7 +485,7 @@ namespace AT_1000.Logic
                         // partial set.
                         for (int idx = 1; idx <= AT_1000.Base.ProgramBase.MAX_GROUP_COUNT; idx++)
                         {
-                            SSPath = string.Format("{0}\\{1}\\{2}{3:D2}{4}", FileName, "TIM", "S", idx, ".ATD");
+                            SSPath = Path.Combine(FileName, "TIM", string.Format("{0}{1:D2}{2}", "S", idx, ".ATD"));
                             if (FileSystem.FileExists(SSPath)) { FileSystem.DeleteFile(SSPath); }
                         }
                     }
@@ -500,7 +500,7 @@ namespace AT_1000.Logic
             {
                 try
                 {
-                    SYPath = string.Format("{0}\\{1}\\{2}", FileName, "TIM", "YSC.ATD");
+                    SYPath = Path.Combine(FileName, "TIM", "YSC.ATD");
                     using (MemoryStream ms = new MemoryStream())
                     using (BinaryWriter bw = new BinaryWriter(ms, Encoding.GetEncoding("Shift_JIS")))
                     using (FileStream fs = File.Open(SYPath, FileMode.Create, FileAccess.Write, FileShare.None))
@@ -533,7 +533,7 @@ namespace AT_1000.Logic
             {
                 try
                 {
-                    SDPath = string.Format("{0}\\{1}\\{2}", FileName, "TIM", "DPA.ATD");
+                    SDPath = Path.Combine(FileName, "TIM", "DPA.ATD");
                     using (MemoryStream ms = new MemoryStream())
                     using (BinaryWriter bw = new BinaryWriter(ms, Encoding.GetEncoding("Shift_JIS")))
                     using (FileStream fs = File.Open(SDPath, FileMode.Create, FileAccess.Write, FileShare.None))
@@ -566,7 +566,7 @@ namespace AT_1000.Logic
             {
                 try
                 {
-                    SHPath = string.Format("{0}\\{1}\\{2}", FileName, "TIM", "HLD.ATD");
+                    SHPath = Path.Combine(FileName, "TIM", "HLD.ATD");
                     using (MemoryStream ms = new MemoryStream())
                     using (BinaryWriter bw = new BinaryWriter(ms, Encoding.GetEncoding("Shift_JIS")))
                     using (FileStream fs = File.Open(SHPath, FileMode.Create, FileAccess.Write, FileShare.None))
@@ -608,8 +608,8 @@ namespace AT_1000.Logic
             // run.
             bool _Ret = true;
             bool ExpAll = false;
-            string MPath = string.Format("{0}\\{1}\\{2}", FileName, "OGM", "MSG.ATD");
-            string OpPath = string.Format("{0}\\{1}", FileName, "OUTOU.ATD");
+            string MPath = Path.Combine(FileName, "OGM", "MSG.ATD");
+            string OpPath = Path.Combine(FileName, "OUTOU.ATD");
 
             AT_1000.Database.CDbTable_Message DbMes = new CDbTable_Message();
 
@@ -619,9 +619,9 @@ namespace AT_1000.Logic
                 ExpAll = true;
             }
 
-            if (!FileSystem.DirectoryExists(string.Format("{0}\\{1}", FileName, "OGM")))
+            if (!FileSystem.DirectoryExists(Path.Combine(FileName, "OGM")))
             {
-                FileSystem.CreateDirectory(string.Format("{0}\\{1}", FileName, "OGM"));
+                FileSystem.CreateDirectory(Path.Combine(FileName, "OGM"));
             }
 
             // メッセージIDファイル作成
@@ -649,8 +649,8 @@ namespace AT_1000.Logic
                 {
                     try
                     {
-                        if (FileSystem.DirectoryExists(string.Format("{0}\\{1}", FileName, "OGM")))
-                        { FileSystem.DeleteDirectory(string.Format("{0}\\{1}", FileName, "OGM"), DeleteDirectoryOption.DeleteAllContents); }
+                        if (FileSystem.DirectoryExists(Path.Combine(FileName, "OGM")))
+                        { FileSystem.DeleteDirectory(Path.Combine(FileName, "OGM"), DeleteDirectoryOption.DeleteAllContents); }
                     }
                     catch (Exception) { }
                     this._ErrorMessage = string.Format("メッセージ設定書き込み中にエラーが発生しました。（メッセージ）{0}", ex.Message);
@@ -674,8 +674,8 @@ namespace AT_1000.Logic
             // under the application's SYS folder and patched again. ErrorMessage is set, but the
             // method still returns true.
             bool _Ret = true;
-            string SrcOutou = string.Format("{0}\\{1}\\{2}", System.Windows.Forms.Application.StartupPath, "SYS", "OUTOU.ATD");
-            string OutOu = string.Format("{0}\\{1}", FileName, "OUTOU.ATD");
+            string SrcOutou = Path.Combine(System.Windows.Forms.Application.StartupPath, "SYS", "OUTOU.ATD");
+            string OutOu = Path.Combine(FileName, "OUTOU.ATD");
 
             try
             {
@@ -792,8 +792,8 @@ namespace AT_1000.Logic
             // application's VOC\OGM.DAT. The method always returns true, and ErrorMessage is set
             // only on the outer failure path.
             bool _Ret = true;
-            string SrcOgmAtd = string.Format("{0}\\{1}\\{2}", System.Windows.Forms.Application.StartupPath, "VOC", "OGM.DAT");
-            string OutOgmAtd = string.Format("{0}\\{1}\\{2}", FileName, "VOC", "OGM.DAT");
+            string SrcOgmAtd = Path.Combine(System.Windows.Forms.Application.StartupPath, "VOC", "OGM.DAT");
+            string OutOgmAtd = Path.Combine(FileName, "VOC", "OGM.DAT");
             try
             {
                 bool NewFile = false;
@@ -864,7 +864,7 @@ namespace AT_1000.Logic
             string KPath = string.Empty;
 
             string[] SystemFile = new string[]{
-                 "FS_META\\TKFSMETA.DAT",
+                 Path.Combine("FS_META", "TKFSMETA.DAT"),
                  "BAK.ATD",
                  "CENTE_FS.PWC",
                  "INFO.ATD",
@@ -875,17 +875,17 @@ namespace AT_1000.Logic
             {
                 try
                 {
-                    SSPath = string.Format("{0}\\{1}\\{2}", System.Windows.Forms.Application.StartupPath, "SYS", sFile);
-                    KPath = string.Format("{0}\\{1}", FileName, sFile);
+                    SSPath = Path.Combine(System.Windows.Forms.Application.StartupPath, "SYS", sFile);
+                    KPath = Path.Combine(FileName, sFile);
 
                     if (!FileSystem.FileExists(KPath))
                     {
                         FileSystem.CopyFile(SSPath, KPath, true);
                         // The FS_META folder itself is also made ReadOnly and Hidden after its
                         // file is copied into it.
-                        if (sFile == "FS_META\\TKFSMETA.DAT")
+                        if (sFile == Path.Combine("FS_META", "TKFSMETA.DAT"))
                         {
-                            DirectoryInfo di = new DirectoryInfo(string.Format("{0}\\{1}", FileName, "FS_META"));
+                            DirectoryInfo di = new DirectoryInfo(Path.Combine(FileName, "FS_META"));
                             di.Attributes |= FileAttributes.ReadOnly;
                             di.Attributes |= FileAttributes.Hidden;
                         }
@@ -954,8 +954,8 @@ namespace AT_1000.Logic
             // stored.
             bool _Ret = true;
             string SPath = string.Empty;
-            string LPath = string.Format("{0}\\{1}\\{2}", FileName, "SET", "ts500lin.bin");
-            string OpPath = string.Format("{0}\\{1}\\{2}", FileName, "SET", "ts500opm.bin");
+            string LPath = Path.Combine(FileName, "SET", "ts500lin.bin");
+            string OpPath = Path.Combine(FileName, "SET", "ts500opm.bin");
             string PPath = string.Empty;
             List<AT_1000.Entities.T_SETTING> SetTbl = new List<AT_1000.Entities.T_SETTING>();
 
@@ -965,13 +965,13 @@ namespace AT_1000.Logic
 
             if (UsbMode)
             {
-                SPath = string.Format("{0}\\{1}\\{2}", FileName, "SYUKEI", "SET.ATD");
-                PPath = string.Format("{0}\\{1}\\{2}", FileName, "SYUKEI", "PCS.ATD");
+                SPath = Path.Combine(FileName, "SYUKEI", "SET.ATD");
+                PPath = Path.Combine(FileName, "SYUKEI", "PCS.ATD");
             }
             else
             {
-                SPath = string.Format("{0}\\{1}\\{2}", FileName, "SET", "SET.ATD");
-                PPath = string.Format("{0}\\{1}\\{2}", FileName, "SET", "PCS.ATD");
+                SPath = Path.Combine(FileName, "SET", "SET.ATD");
+                PPath = Path.Combine(FileName, "SET", "PCS.ATD");
             }
 
             // 設定読み込み
@@ -1234,7 +1234,7 @@ namespace AT_1000.Logic
                 {
                     for (int i = 1; i <= AT_1000.Base.ProgramBase.MAX_GROUP_COUNT; i++)
                     {
-                        SSPath = string.Format("{0}\\{1}\\{2}{3:D2}{4}", FileName, "TIM", "S", i, ".ATD");
+                        SSPath = Path.Combine(FileName, "TIM", string.Format("{0}{1:D2}{2}", "S", i, ".ATD"));
                         using (FileStream fs = File.Open(SSPath, FileMode.Open, FileAccess.Read, FileShare.Read))
                         using (BinaryReader br = new BinaryReader(fs, Encoding.GetEncoding("utf-8")))
                         {
@@ -1322,7 +1322,7 @@ namespace AT_1000.Logic
                             }
                         }
                     }
-                    using (FileStream fs = File.Open(string.Format("{0}\\{1}\\{2}", FileName, "TIM", "DPA.ATD"), FileMode.Open, FileAccess.Read, FileShare.Read))
+                    using (FileStream fs = File.Open(Path.Combine(FileName, "TIM", "DPA.ATD"), FileMode.Open, FileAccess.Read, FileShare.Read))
                     using (BinaryReader br = new BinaryReader(fs, Encoding.GetEncoding("Shift_JIS")))
                     {
                         byte[] head = new byte[HeaderInfo.HEADER_SIZE];
@@ -1353,7 +1353,7 @@ namespace AT_1000.Logic
                     }
 
 
-                    using (FileStream fs = File.Open(string.Format("{0}\\{1}\\{2}", FileName, "TIM", "HLD.ATD"), FileMode.Open, FileAccess.Read, FileShare.Read))
+                    using (FileStream fs = File.Open(Path.Combine(FileName, "TIM", "HLD.ATD"), FileMode.Open, FileAccess.Read, FileShare.Read))
                     using (BinaryReader br = new BinaryReader(fs, Encoding.GetEncoding("Shift_JIS")))
                     {
                         byte[] head = new byte[HeaderInfo.HEADER_SIZE];
@@ -1388,7 +1388,7 @@ namespace AT_1000.Logic
                     }
 
 
-                    using (FileStream fs = File.Open(string.Format("{0}\\{1}\\{2}", FileName, "TIM", "YSC.ATD"), FileMode.Open, FileAccess.Read, FileShare.Read))
+                    using (FileStream fs = File.Open(Path.Combine(FileName, "TIM", "YSC.ATD"), FileMode.Open, FileAccess.Read, FileShare.Read))
                     using (BinaryReader br = new BinaryReader(fs, Encoding.GetEncoding("Shift_JIS")))
                     {
                         byte[] head = new byte[HeaderInfo.HEADER_SIZE];
@@ -1531,8 +1531,8 @@ namespace AT_1000.Logic
             // OGM folder is the only case that sets ErrorCode.
             bool _Ret = true;
             bool FolFile = true;
-            string MPath = string.Format("{0}\\{1}\\{2}", FileName, "OGM", "MSG.ATD");
-            string OpPath = string.Format("{0}\\{1}", FileName, "OUTOU.ATD");
+            string MPath = Path.Combine(FileName, "OGM", "MSG.ATD");
+            string OpPath = Path.Combine(FileName, "OUTOU.ATD");
 
             AT_1000.Database.CDbTable_Message DbMes = new CDbTable_Message();
             AT_1000.SoundLogic.CChannelLogic CtLogic = new AT_1000.SoundLogic.CChannelLogic();
@@ -1542,7 +1542,7 @@ namespace AT_1000.Logic
 
             try
             {
-                if (!FileSystem.DirectoryExists(string.Format("{0}\\{1}", FileName, "OGM")))
+                if (!FileSystem.DirectoryExists(Path.Combine(FileName, "OGM")))
                 {
                     FolFile = false;
                     _ErrorCode = CDataAccess.ERROR_CODE_NO_FORDER;
@@ -1735,10 +1735,10 @@ namespace AT_1000.Logic
 
                     foreach (AT_1000.Base.stExportMes Li in MesCheck.Where(x => x.MesCheck && x.MesCh > 0))
                     {
-                        string WFile = string.Format("{0}\\{1}\\{2}", FileName, "OGM", CtLogic.GetWaveFile(Li.MesCh));
+                        string WFile = Path.Combine(FileName, "OGM", CtLogic.GetWaveFile(Li.MesCh));
                         if (File.Exists(WFile))
                         {
-                            FileSystem.CopyFile((WFile), string.Format("{0}\\{1}", SaveDir, CtLogic.GetWaveFile(Li.MesCh)), true);
+                            FileSystem.CopyFile((WFile), Path.Combine(SaveDir, CtLogic.GetWaveFile(Li.MesCh)), true);
 
                             // 音声フォーマットを取得
                             AT_1000.SoundLogic.CWaveHeader.PRIVATE_FILE_HEADER_AT SoundHeader = new AT_1000.SoundLogic.CWaveHeader.PRIVATE_FILE_HEADER_AT();
@@ -1758,7 +1758,7 @@ namespace AT_1000.Logic
                             }
                             else
                             {
-                                DeleteFileSave(string.Format("{0}\\{1}", SaveDir, CtLogic.GetWaveFile(Li.MesCh)));
+                                DeleteFileSave(Path.Combine(SaveDir, CtLogic.GetWaveFile(Li.MesCh)));
                                 AT_1000.Base.ProgramBase.InitialMessageTbl(ref MesTbl, Li.MesCh);
                             }
                         }
@@ -1772,7 +1772,7 @@ namespace AT_1000.Logic
                     {
                         foreach (AT_1000.Base.stExportMes Li in MesCheck.Where(x => !x.MesCheck && x.MesCh > 0))
                         {
-                            string WFile = string.Format("{0}\\{1}", SaveDir, CtLogic.GetWaveFile(Li.MesCh));
+                            string WFile = Path.Combine(SaveDir, CtLogic.GetWaveFile(Li.MesCh));
                             if (FileSystem.FileExists(WFile))
                             {
                                 FileSystem.DeleteFile(string.Format(WFile));
@@ -1818,13 +1818,13 @@ namespace AT_1000.Logic
             string FPath = string.Empty;
 
             string[] SystemFile = new string[]{
-                                                 "FS_META\\TKFSMETA.DAT", "BAK.ATD", "CENTE_FS.PWC", "INFO.ATD", "INIT.BIN", "SYS.ATD",
+                                                 Path.Combine("FS_META", "TKFSMETA.DAT"), "BAK.ATD", "CENTE_FS.PWC", "INFO.ATD", "INIT.BIN", "SYS.ATD",
                                                  "OUTOU.ATD"};
             foreach (string sFile in SystemFile)
             {
                 try
                 {
-                    FPath = string.Format("{0}\\{1}", FileName, sFile);
+                    FPath = Path.Combine(FileName, sFile);
 
                     if (!FileSystem.FileExists(FPath))
                     {
@@ -2577,9 +2577,9 @@ namespace AT_1000.Logic
             {
                 if (Li.MesCh > 0)
                 {
-                    if (System.IO.File.Exists(string.Format("{0}\\{1}", SrcDir, CtLogic.GetWaveFile(Li.MesCh))))
+                    if (System.IO.File.Exists(Path.Combine(SrcDir, CtLogic.GetWaveFile(Li.MesCh))))
                     {
-                        FileSystem.CopyFile(string.Format("{0}\\{1}", SrcDir, CtLogic.GetWaveFile(Li.MesCh)), string.Format("{0}\\{1}\\{2}", FileName, "OGM", CtLogic.GetWaveFile(Li.MesCh)), true);
+                        FileSystem.CopyFile(Path.Combine(SrcDir, CtLogic.GetWaveFile(Li.MesCh)), Path.Combine(FileName, "OGM", CtLogic.GetWaveFile(Li.MesCh)), true);
                     }
                 }
             }
@@ -2708,31 +2708,31 @@ namespace AT_1000.Logic
                 if (InitSet)
                 {
                     // SET.ATDの削除
-                    _FileName = string.Format("{0}\\{1}\\{2}", OutFileName, "SET", "SET.ATD");
+                    _FileName = Path.Combine(OutFileName, "SET", "SET.ATD");
                     if (FileSystem.FileExists(_FileName))
                     {
                         FileSystem.DeleteFile(string.Format(_FileName));
                     }
                     // ts500lin.binの削除
-                    _FileName = string.Format("{0}\\{1}\\{2}", OutFileName, "SET", "ts500lin.bin");
+                    _FileName = Path.Combine(OutFileName, "SET", "ts500lin.bin");
                     if (FileSystem.FileExists(_FileName))
                     {
                         FileSystem.DeleteFile(string.Format(_FileName));
                     }
                     // ts500opm.binの削除
-                    _FileName = string.Format("{0}\\{1}\\{2}", OutFileName, "SET", "ts500opm.bin");
+                    _FileName = Path.Combine(OutFileName, "SET", "ts500opm.bin");
                     if (FileSystem.FileExists(_FileName))
                     {
                         FileSystem.DeleteFile(string.Format(_FileName));
                     }
                     // ts500setpc.binの削除
-                    _FileName = string.Format("{0}\\{1}\\{2}", OutFileName, "SET", "ts500setpc.bin");
+                    _FileName = Path.Combine(OutFileName, "SET", "ts500setpc.bin");
                     if (FileSystem.FileExists(_FileName))
                     {
                         FileSystem.DeleteFile(string.Format(_FileName));
                     }
                     // ts500hid.binの削除
-                    _FileName = string.Format("{0}\\{1}\\{2}", OutFileName, "SET", "ts500hid.bin");
+                    _FileName = Path.Combine(OutFileName, "SET", "ts500hid.bin");
                     if (FileSystem.FileExists(_FileName))
                     {
                         FileSystem.DeleteFile(string.Format(_FileName));
@@ -2745,33 +2745,33 @@ namespace AT_1000.Logic
                     // SxxxATD,STXXXATD,HLD.ATD,DPA.ATD,YSC.ATD削除
                     for (int idx = 1; idx <= AT_1000.Base.ProgramBase.MAX_GROUP_COUNT; idx++)
                     {
-                        _FileName = string.Format("{0}\\{1}\\{2}{3:D2}{4}", OutFileName, "TIM", "S", idx, ".ATD");
+                        _FileName = Path.Combine(OutFileName, "TIM", string.Format("{0}{1:D2}{2}", "S", idx, ".ATD"));
                         if (FileSystem.FileExists(_FileName))
                         {
                             FileSystem.DeleteFile(string.Format(_FileName));
                         }
                         // This name puts the number after "STP.ATD", for example "STP.ATD01.ATD",
                         // so it does not match the STP.ATD written by ScheduleSetExport.
-                        _FileName = string.Format("{0}\\{1}\\{2}{3:D2}{4}", OutFileName, "TIM", "STP.ATD", idx, ".ATD");
+                        _FileName = Path.Combine(OutFileName, "TIM", string.Format("{0}{1:D2}{2}", "STP.ATD", idx, ".ATD"));
                         if (FileSystem.FileExists(_FileName))
                         {
                             FileSystem.DeleteFile(string.Format(_FileName));
                         }
                     }
 
-                    _FileName = string.Format("{0}\\{1}\\{2}", OutFileName, "TIM", "DPA.ATD");
+                    _FileName = Path.Combine(OutFileName, "TIM", "DPA.ATD");
                     if (FileSystem.FileExists(_FileName))
                     {
                         FileSystem.DeleteFile(string.Format(_FileName));
                     }
 
-                    _FileName = string.Format("{0}\\{1}\\{2}", OutFileName, "TIM", "HLD.ATD");
+                    _FileName = Path.Combine(OutFileName, "TIM", "HLD.ATD");
                     if (FileSystem.FileExists(_FileName))
                     {
                         FileSystem.DeleteFile(string.Format(_FileName));
                     }
 
-                    _FileName = string.Format("{0}\\{1}\\{2}", OutFileName, "TIM", "YSC.ATD");
+                    _FileName = Path.Combine(OutFileName, "TIM", "YSC.ATD");
                     if (FileSystem.FileExists(_FileName))
                     {
                         FileSystem.DeleteFile(string.Format(_FileName));
@@ -2788,11 +2788,11 @@ namespace AT_1000.Logic
                         {
                             if (MesFile)
                             {
-                                _FileName = string.Format("{0}\\{1}", OutFileName, CtLogic.GetWaveFile(Li.MessageChannelId));
+                                _FileName = Path.Combine(OutFileName, CtLogic.GetWaveFile(Li.MessageChannelId));
                             }
                             else
                             {
-                                _FileName = string.Format("{0}\\{1}\\{2}", OutFileName, "OGM", CtLogic.GetWaveFile(Li.MessageChannelId));
+                                _FileName = Path.Combine(OutFileName, "OGM", CtLogic.GetWaveFile(Li.MessageChannelId));
                             }
 
                             if (FileSystem.FileExists(_FileName))
@@ -2805,11 +2805,11 @@ namespace AT_1000.Logic
                     // MSG.ATD削除
                     if (MesFile)
                     {
-                        _FileName = string.Format("{0}\\{1}", OutFileName, "MSG.ATD");
+                        _FileName = Path.Combine(OutFileName, "MSG.ATD");
                     }
                     else
                     {
-                        _FileName = string.Format("{0}\\{1}\\{2}", OutFileName, "OGM", "MSG.ATD");
+                        _FileName = Path.Combine(OutFileName, "OGM", "MSG.ATD");
                     }
 
                     if (FileSystem.FileExists(_FileName))

@@ -689,7 +689,7 @@ namespace AT_1000.Logic
                 // there.
                 bRetCode = true;
                 //初期設定
-                strFileName = string.Format("{0}\\{1}\\{2}", FileName, "SET", "SET.ATD");
+                strFileName = Path.Combine(FileName, "SET", "SET.ATD");
                 if (File.Exists(strFileName))
                 {
                     if (!Upload(strFileName, "SET", bRetCode))
@@ -703,7 +703,7 @@ namespace AT_1000.Logic
                 }
 
                 //回線設定
-                strFileName = string.Format("{0}\\{1}\\{2}", FileName, "SET", "ts500lin.bin");
+                strFileName = Path.Combine(FileName, "SET", "ts500lin.bin");
                 if (File.Exists(strFileName))
                 {
                     if (!Upload(strFileName, "SET", bRetCode))
@@ -714,7 +714,7 @@ namespace AT_1000.Logic
                 }
 
                 //応答メッセージ設定
-                strFileName = string.Format("{0}\\{1}\\{2}", FileName, "SET", "ts500opm.bin");
+                strFileName = Path.Combine(FileName, "SET", "ts500opm.bin");
                 if (File.Exists(strFileName))
                 {
                     if (!Upload(strFileName, "SET", bRetCode))
@@ -726,7 +726,7 @@ namespace AT_1000.Logic
 
 
                 //初期回線設定
-                strFileName = string.Format("{0}\\{1}\\{2}", FileName, "SET", "ts500setpc.bin");
+                strFileName = Path.Combine(FileName, "SET", "ts500setpc.bin");
                 if (File.Exists(strFileName))
                 {
                     if (!Upload(strFileName, "SET", bRetCode))
@@ -737,7 +737,7 @@ namespace AT_1000.Logic
                 }
 
                 //隠し設定
-                strFileName = string.Format("{0}\\{1}\\{2}", FileName, "SET", "ts500hid.bin");
+                strFileName = Path.Combine(FileName, "SET", "ts500hid.bin");
                 if (File.Exists(strFileName))
                 {
                     if (!Upload(strFileName, "SET", bRetCode))
@@ -755,7 +755,7 @@ namespace AT_1000.Logic
                 //スケジュール設定
                 for (int i = 1; i <= (int)EN_LINE.ENDIT_SCHE_FILE_NUM; i++)
                 {
-                    strFileName = string.Format("{0}\\{1}\\{2}{3:D2}{4}", FileName, "TIM", "S", i, ".ATD");
+                    strFileName = Path.Combine(FileName, "TIM", string.Format("{0}{1:D2}{2}", "S", i, ".ATD"));
                     if (File.Exists(strFileName))
                     {
                         if (!Upload(strFileName, "TIM", bRetCode))
@@ -770,7 +770,7 @@ namespace AT_1000.Logic
                 }
 
                 //日課パターン設定
-                strFileName = string.Format("{0}\\{1}\\{2}", FileName, "TIM", "DPA.ATD");
+                strFileName = Path.Combine(FileName, "TIM", "DPA.ATD");
                 if (File.Exists(strFileName))
                 {
                     if (!Upload(strFileName, "TIM", bRetCode))
@@ -780,7 +780,7 @@ namespace AT_1000.Logic
                     }
                 }
                 //祝日スケジュール設定
-                strFileName = string.Format("{0}\\{1}\\{2}", FileName, "TIM", "HLD.ATD");
+                strFileName = Path.Combine(FileName, "TIM", "HLD.ATD");
                 if (File.Exists(strFileName))
                 {
                     if (!Upload(strFileName, "TIM", bRetCode))
@@ -790,7 +790,7 @@ namespace AT_1000.Logic
                     }
                 }
                 //年間スケジュール設定
-                strFileName = string.Format("{0}\\{1}\\{2}", FileName, "TIM", "YSC.ATD");
+                strFileName = Path.Combine(FileName, "TIM", "YSC.ATD");
                 if (File.Exists(strFileName))
                 {
                     if (!Upload(strFileName, "TIM", bRetCode))
@@ -817,7 +817,7 @@ namespace AT_1000.Logic
                         {
                             // The local channel file name comes from CChannelLogic using the
                             // message table passed in.
-                            strFileName = string.Format("{0}\\{1}\\{2}", FileName, "OGM", Chlogic.GetWaveFile(MesCk.MesCh));
+                            strFileName = Path.Combine(FileName, "OGM", Chlogic.GetWaveFile(MesCk.MesCh));
                             if (File.Exists(strFileName))
                             {
                                 if (!Upload(strFileName, "OGM", bRetCode))
@@ -833,7 +833,7 @@ namespace AT_1000.Logic
                     }
                 }
                 //音声メッセージ設定
-                strFileName = string.Format("{0}\\{1}\\{2}", FileName, "OGM", "MSG.ATD");
+                strFileName = Path.Combine(FileName, "OGM", "MSG.ATD");
                 if (File.Exists(strFileName))
                 {
                     if (!Upload(strFileName, "OGM", bRetCode))
