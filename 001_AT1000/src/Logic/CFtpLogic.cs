@@ -167,6 +167,7 @@ namespace AT_1000.Logic
                 request.UsePassive = true;
                 request.Timeout = DEFAULT_TIMEOUT;
                 request.Method = WebRequestMethods.Ftp.ListDirectory;
+                request.Credentials = cledentials;
 
                 using (FtpWebResponse response = (FtpWebResponse)request.GetResponse())
                 {
@@ -825,10 +826,10 @@ namespace AT_1000.Logic
                                     _ErrorMessage = "アップロードに失敗しました。（メッセージファイル）";
                                     return false;
                                 }
+                                // After the first channel file sent, later uploads in OGM skip
+                                // the folder step.
+                                bRetCode = false;
                             }
-                            // After the first checked channel, later uploads in OGM skip the
-                            // folder step.
-                            bRetCode = false;
                         }
                     }
                 }
