@@ -274,20 +274,20 @@ namespace AT_1000
                 }
 
                 //エクスポート元のOGMファイルパス
-                string fromOgmPath = ProgramBase._RegPath + "\\" + "OGM";
+                string fromOgmPath = System.IO.Path.Combine(ProgramBase._RegPath, "OGM");
                 //エクスポート元のカスタム辞書ファイルのパス
-                string fromVccDicPath = ProgramBase._RegPath + "\\" + "VoiceCreateDic.csv";
+                string fromVccDicPath = System.IO.Path.Combine(ProgramBase._RegPath, "VoiceCreateDic.csv");
                 //エクスポート元の音声生成文XMLファイルのパス
-                string fromVsfPath = ProgramBase._RegPath + "\\" + "VoiceSentence.xml";
+                string fromVsfPath = System.IO.Path.Combine(ProgramBase._RegPath, "VoiceSentence.xml");
 
                 //エクスポート先のデータベースファイルのパス
-                string saveDbName = savePath + "\\" + "at-1000.db";
+                string saveDbName = System.IO.Path.Combine(savePath, "at-1000.db");
                 //エクスポート先のカスタム辞書ファイルのパス
-                string saveVccDicName = savePath + "\\" + "VoiceCreateDic.csv";
+                string saveVccDicName = System.IO.Path.Combine(savePath, "VoiceCreateDic.csv");
                 //エクスポート先の音声生成文XMLファイルのパス
-                string saveVsfName = savePath + "\\" + "VoiceSentence.xml";
+                string saveVsfName = System.IO.Path.Combine(savePath, "VoiceSentence.xml");
                 //エクスポート先のOGMファイルのパス
-                string saveOgmName = savePath + "\\" + "OGM";
+                string saveOgmName = System.IO.Path.Combine(savePath, "OGM");
 
                 // Messages are read before any file is touched, so the OGM cleanup further down
                 // works from the table as it stands now.

@@ -674,7 +674,7 @@ namespace AT_1000
                 #region データベースコピー
 
                 //--「at-1000.dbファイル」をコピーする。
-                FileSystem.CopyFile(string.Format("{0}\\{1}", Application.StartupPath, "at-1000.db"),
+                FileSystem.CopyFile(System.IO.Path.Combine(Application.StartupPath, "at-1000.db"),
                                     ProgramBase._DataBaseFilePath,
                                     true);
                 #endregion
@@ -694,7 +694,7 @@ namespace AT_1000
                     Thread.Sleep(1000);
 
                     //--「at-1000.dbファイル」をコピーする。
-                    FileSystem.CopyFile(string.Format("{0}\\{1}", Application.StartupPath, "at-1000.db"),
+                    FileSystem.CopyFile(System.IO.Path.Combine(Application.StartupPath, "at-1000.db"),
                                         ProgramBase._DataBaseFilePath,
                                         true);
 
@@ -730,15 +730,15 @@ namespace AT_1000
                 fname = MessageTbl.Where(x => x.MessageChannelId == 1).Select(x => x.WaveFile).First();
 
                 //保存先にコピー
-                FileSystem.CopyFile(string.Format("{0}\\{1}\\{2}", Application.StartupPath, "OGM", fname),
-                                          string.Format("{0}\\{1}\\{2}", ProgramBase._RegPath, "OGM", fname));
+                FileSystem.CopyFile(System.IO.Path.Combine(Application.StartupPath, "OGM", fname),
+                                          System.IO.Path.Combine(ProgramBase._RegPath, "OGM", fname));
 
                 //Channel2 WaveFile読み出し
                 fname = MessageTbl.Where(x => x.MessageChannelId == 2).Select(x => x.WaveFile).First();
 
                 //保存先にコピー
-                FileSystem.CopyFile(string.Format("{0}\\{1}\\{2}", Application.StartupPath, "OGM", fname),
-                                          string.Format("{0}\\{1}\\{2}", ProgramBase._RegPath, "OGM", fname));
+                FileSystem.CopyFile(System.IO.Path.Combine(Application.StartupPath, "OGM", fname),
+                                          System.IO.Path.Combine(ProgramBase._RegPath, "OGM", fname));
                 #endregion
 
                 #region 書き込み
