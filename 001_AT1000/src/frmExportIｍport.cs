@@ -381,6 +381,14 @@ namespace AT_1000
                 _ErrorMessage = DataAccess.ErrorMessage;
                 return false;
             }
+            //読み込んだ初期選択を読み直し、メッセージ番号の割付けに動作モードを使う
+            if (!SettingLogic.ReadInitSelect(ref ProgramBase._stInitSelect, false))
+            {
+                _ErrorMessage = SettingLogic.ErrorMessage;
+                return false;
+            }
+            DataAccess.ActionMode = ProgramBase._stInitSelect.ActMode;
+
             //スケジュール（TIMフォルダがある場合）
             if (Directory.Exists(Path.Combine(DrivePath, ProgramBase.DIR_NAME_SCHEDULE)))
             {
@@ -399,13 +407,6 @@ namespace AT_1000
                     _ErrorMessage = DataAccess.ErrorMessage;
                     return false;
                 }
-            }
-
-            //初期選択を読み直す
-            if (!SettingLogic.ReadInitSelect(ref ProgramBase._stInitSelect, false))
-            {
-                _ErrorMessage = SettingLogic.ErrorMessage;
-                return false;
             }
 
             return true;
