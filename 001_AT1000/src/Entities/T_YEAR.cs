@@ -12,8 +12,8 @@ namespace AT_1000.Entities
         [Column(IsPrimaryKey = true)] public int Year { get; set; }
         [Column(IsPrimaryKey = true)] public int Month { get; set; }
         [Column(IsPrimaryKey = true)] public int Day { get; set; }
-        [Column] public int WeekNum { get; set; }
-        [Column] public int Week { get; set; }
+        [Column(IsPrimaryKey = true)] public int WeekNum { get; set; }
+        [Column(IsPrimaryKey = true)] public int Week { get; set; }
         [Column(IsPrimaryKey = true)] public int ScheduleType { get; set; }
         [Column] public int Priority { get; set; }
         [Column] public int PatternId { get; set; }

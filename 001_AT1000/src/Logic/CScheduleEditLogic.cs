@@ -13,6 +13,11 @@ namespace AT_1000.Logic
     public class CScheduleEditLogic
     {
         /// <summary>
+        /// エラーメッセージ
+        /// </summary>
+        public string ErrorMessage { get; private set; } = string.Empty;
+
+        /// <summary>
         /// 期間中の祝日（振替休日を含む）を求めます。休日廃止(Abolition)の日は除きます。
         /// </summary>
         /// <param name="from">開始日</param>
@@ -71,9 +76,25 @@ namespace AT_1000.Logic
             new CDbTable_Year().ReadYearTbl(ref yearTbl, tempConnect);
             dbCal.ReadCalendarTbl(ref calendarTbl, tempConnect);
 
-            var rules = yearTbl.Where(x => x.GroupId == groupId).OrderByDescending(x => x.Priority).ToList();
             calendarTbl.RemoveAll(x => x.GroupId == groupId);
-            for (int i = 0; i < AT_1000.Base.ProgramBase.MAX_CALENDAR_DAY_SIZE; i++)
+            calendarTbl.AddRange(MakeCalendars(groupId, start, AT_1000.Base.ProgramBase.MAX_CALENDAR_DAY_SIZE, yearTbl.Where(x => x.GroupId == groupId).ToList(), holidays));
+            dbCal.WriteCalendarTbl(calendarTbl, tempConnect);
+        }
+
+        /// <summary>
+        /// 年間スケジュールから開始日から指定日数分のカレンダー行を作成します（データベースは読み書きしません）。
+        /// </summary>
+        /// <param name="groupId">グループＩＤ</param>
+        /// <param name="start">開始日</param>
+        /// <param name="days">日数</param>
+        /// <param name="years">グループの年間スケジュール</param>
+        /// <param name="holidays">GetHolidaysの祝日</param>
+        /// <returns>カレンダー行</returns>
+        public List<T_CALENDAR> MakeCalendars(int groupId, DateTime start, int days, List<T_YEAR> years, List<T_CALENDAR> holidays)
+        {
+            var rules = years.OrderByDescending(x => x.Priority).ToList();
+            var ret = new List<T_CALENDAR>();
+            for (int i = 0; i < days; i++)
             {
                 DateTime d = start.Date.AddDays(i);
                 T_CALENDAR hol = holidays.FirstOrDefault(x => x.Year == d.Year && x.Month == d.Month && x.Day == d.Day);
@@ -82,9 +103,54 @@ namespace AT_1000.Logic
                 cal.GroupId = groupId;
                 cal.Priority = rule == null ? (int)Priority.NOTHING : rule.Priority;
                 cal.HolidayFlag = hol == null ? 0 : 1;
-                calendarTbl.Add(cal);
+                ret.Add(cal);
             }
-            dbCal.WriteCalendarTbl(calendarTbl, tempConnect);
+            return ret;
+        }
+
+        /// <summary>
+        /// グループの年間スケジュールを置き換えて登録し、日課パターンの使用フラグを更新して、
+        /// カレンダー表を当月１日から作り直します。
+        /// </summary>
+        /// <param name="groupId">グループＩＤ</param>
+        /// <param name="years">グループの年間スケジュール</param>
+        /// <param name="tempConnect">一時データベース(True)</param>
+        /// <returns>正常(True)以外(False)</returns>
+        public bool SaveYears(int groupId, List<T_YEAR> years, bool tempConnect)
+        {
+            var yearTbl = new List<T_YEAR>();
+            var dbYear = new CDbTable_Year();
+            if (!dbYear.ReadYearTbl(ref yearTbl, tempConnect))
+            {
+                ErrorMessage = dbYear.ErrorMessage;
+                return false;
+            }
+            List<T_YEAR> before = yearTbl.Where(x => x.GroupId == groupId).ToList();
+            yearTbl.RemoveAll(x => x.GroupId == groupId);
+            yearTbl.AddRange(years);
+            if (!dbYear.WriteYearTbl(yearTbl, tempConnect))
+            {
+                ErrorMessage = dbYear.ErrorMessage;
+                return false;
+            }
+
+            // 外したパターンの使用フラグを落としてから、割り付けたパターンの使用フラグを立てる
+            var db = new CSqLite();
+            if (!db.Open(tempConnect))
+            {
+                ErrorMessage = db.ErrorMessage;
+                return false;
+            }
+            var dbPattern = new CDbTable_DayPattern(db.Conn);
+            dbPattern.UpdateUseFlag(before, false);
+            dbPattern.UpdateUseFlag(years, true);
+            db.Close(true);
+
+            // 期間はデータ書込み(CDataAccess.ScheduleSetExport)と同じ
+            DateTime sDate = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);
+            DateTime eDate = sDate.AddYears(10).AddMonths(1).AddDays(-1);
+            CreateCalendars(groupId, sDate, GetHolidays(sDate, eDate, tempConnect), tempConnect);
+            return true;
         }
 
         /// <summary>
@@ -94,10 +160,11 @@ namespace AT_1000.Logic
         {
             switch ((Priority)rule.Priority)
             {
+                // 曜日は DayOfWeekOrg（日曜=1～土曜=7）
                 case Priority.SCHEDULE_WEEKLY:
-                    return rule.Week == (int)d.DayOfWeek;
+                    return rule.Week == (int)d.DayOfWeek + 1;
                 case Priority.SCHEDULE_MONTHLY:
-                    return rule.Week == (int)d.DayOfWeek && rule.WeekNum == (d.Day - 1) / 7 + 1;
+                    return rule.Week == (int)d.DayOfWeek + 1 && rule.WeekNum == (d.Day - 1) / 7 + 1;
                 case Priority.HOLIDAY:
                     return isHoliday;
                 case Priority.SPECIFIC_DATE_MONTHLY:
@@ -142,7 +209,7 @@ namespace AT_1000.Logic
                 Month = d.Month,
                 Day = d.Day,
                 WeekNum = (d.Day - 1) / 7 + 1,
-                Week = (int)d.DayOfWeek,
+                Week = (int)d.DayOfWeek + 1,
                 ScheduleType = scheduleType,
                 PatternId = patternId,
                 Comment = comment
