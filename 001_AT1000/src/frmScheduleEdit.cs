@@ -177,10 +177,11 @@ namespace AT_1000
             T_YEAR year = _DispYearTbl[lstYear.SelectedIndex];
             Priority priority = (Priority)year.Priority;
 
-            cmbScheduleType.SelectedValue = priority >= Priority.SPECIFIC_DATE_MONTHLY ? Priority.SPECIFIC_DATE_MONTHLY : priority;
+            // 値の列は int（DataTable は列挙型を基になる型で持つ）
+            cmbScheduleType.SelectedValue = (int)(priority >= Priority.SPECIFIC_DATE_MONTHLY ? Priority.SPECIFIC_DATE_MONTHLY : priority);
             if (priority >= Priority.SPECIFIC_DATE_MONTHLY)
             {
-                cmbSpecificDateType.SelectedValue = priority;
+                cmbSpecificDateType.SelectedValue = (int)priority;
             }
             SetInputControl();
 
@@ -188,10 +189,10 @@ namespace AT_1000
             {
                 case Priority.SCHEDULE_MONTHLY:
                     cmbWeekNum.SelectedValue = year.WeekNum;
-                    cmbDayOfWeek.SelectedValue = (DayOfWeekOrg)year.Week;
+                    cmbDayOfWeek.SelectedValue = year.Week;
                     break;
                 case Priority.SCHEDULE_WEEKLY:
-                    cmbDayOfWeek.SelectedValue = (DayOfWeekOrg)year.Week;
+                    cmbDayOfWeek.SelectedValue = year.Week;
                     break;
                 case Priority.SPECIFIC_DATE_MONTHLY:
                     // 31日まである月で表示
@@ -531,12 +532,12 @@ namespace AT_1000
             dgv.BackgroundColor = SystemColors.Window;
             dgv.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
             dgv.ColumnHeadersHeight = 20;
+            dgv.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             dgv.DefaultCellStyle.WrapMode = DataGridViewTriState.True;
             dgv.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
             foreach (KeyValuePair<int, string> week in Const.DisplayDayOfWeekDictionary)
             {
                 int col = dgv.Columns.Add("col" + week.Key, week.Value);
-                dgv.Columns[col].Width = 49;
                 dgv.Columns[col].SortMode = DataGridViewColumnSortMode.NotSortable;
             }
             dgv.Rows.Add(6);
