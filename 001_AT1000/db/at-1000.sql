@@ -49,8 +49,8 @@ INSERT INTO "t_CallTransfer" VALUES (1, 0, 0, 0, 0, '');
 INSERT INTO "t_CallTransfer" VALUES (2, 0, 0, 0, 0, '');
 INSERT INTO "t_CallTransfer" VALUES (3, 0, 0, 0, 0, '');
 
--- メッセージ（300, 1〜10）
-INSERT INTO "t_Message" VALUES (300, 300, '挨拶メッセージ', '', '300.dat', 0, 16777215, 0, 0, 0, 21, 0);
+-- メッセージ（0: 停止, 1〜10）
+INSERT INTO "t_Message" VALUES (0, 0, '停止', '', '', 0, 16777215, 0, 0, 0, 21, 0);
 INSERT INTO "t_Message" VALUES (1, 1, 'メッセージ1', '', '001.dat', 0, 16777215, 0, 0, 0, 21, 0);
 INSERT INTO "t_Message" VALUES (2, 2, 'メッセージ2', '', '002.dat', 0, 16777215, 0, 0, 0, 21, 0);
 INSERT INTO "t_Message" VALUES (3, 3, 'メッセージ3', '', '003.dat', 0, 16777215, 0, 0, 0, 21, 0);

@@ -62,7 +62,7 @@ namespace AT_1000
             if (System.IO.File.Exists(AT_1000.Base.ProgramBase._DataBaseFilePath) == false)
             {
                 AT_1000.Database.CSqLite cSqLite = new AT_1000.Database.CSqLite();
-                Microsoft.VisualBasic.FileIO.FileSystem.CopyFile(string.Format("{0}\\{1}", System.Windows.Forms.Application.StartupPath, "at-1000.db"), AT_1000.Base.ProgramBase._DataBaseFilePath, true);
+                Microsoft.VisualBasic.FileIO.FileSystem.CopyFile(System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "at-1000.db"), AT_1000.Base.ProgramBase._DataBaseFilePath, true);
                 if (cSqLite.SqlitePassSet(false) == false)
                 {
                     AT_1000.Logic.CMessageDlg.ShowMessageDialog(null, AT_1000.Logic.CMessageDlg.MessageNo.NO3, 34, "AT-1000データ入力ソフト", cSqLite.ErrorMessage);
@@ -96,7 +96,7 @@ namespace AT_1000
                     // lost.
                     if (System.Windows.Forms.MessageBox.Show(string.Format("データベースのバージョンが一致しません。\r\n初期化してよろしいですか？"), "AT-1000データ入力ソフト", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button2) == System.Windows.Forms.DialogResult.Yes)
                     {
-                        Microsoft.VisualBasic.FileIO.FileSystem.CopyFile(string.Format("{0}\\{1}", System.Windows.Forms.Application.StartupPath, "at-1000.db"), AT_1000.Base.ProgramBase._DataBaseFilePath, true);
+                        Microsoft.VisualBasic.FileIO.FileSystem.CopyFile(System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "at-1000.db"), AT_1000.Base.ProgramBase._DataBaseFilePath, true);
                         if (cSqLite.SqlitePassSet(false) == false)
                         {
                             AT_1000.Logic.CMessageDlg.ShowMessageDialog(null, AT_1000.Logic.CMessageDlg.MessageNo.NO3, 34, "AT-1000データ入力ソフト", cSqLite.ErrorMessage);
@@ -124,7 +124,7 @@ namespace AT_1000
                 if (System.Windows.Forms.MessageBox.Show(string.Format("データベースのバージョンが一致しません。\r\n初期化してよろしいですか？"), "AT-1000データ入力ソフト", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button2) == System.Windows.Forms.DialogResult.Yes)
                 {
                     AT_1000.Database.CSqLite cSqLite = new AT_1000.Database.CSqLite();
-                    Microsoft.VisualBasic.FileIO.FileSystem.CopyFile(string.Format("{0}\\{1}", System.Windows.Forms.Application.StartupPath, "at-1000.db"), AT_1000.Base.ProgramBase._DataBaseFilePath, true);
+                    Microsoft.VisualBasic.FileIO.FileSystem.CopyFile(System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "at-1000.db"), AT_1000.Base.ProgramBase._DataBaseFilePath, true);
                     if (cSqLite.SqlitePassSet(false) == false)
                     {
                         AT_1000.Logic.CMessageDlg.ShowMessageDialog(null, AT_1000.Logic.CMessageDlg.MessageNo.NO3, 34, "AT-1000データ入力ソフト", cSqLite.ErrorMessage);
