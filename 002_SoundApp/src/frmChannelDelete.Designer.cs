@@ -34,15 +34,15 @@ namespace SoundApp
             // 
             // SoundPlayCmp
             // 
-            this.SoundPlayCmp.BitPerSample = AT_1000.SoundLogic.CWaveHeader.BitPerSample.Bit8;
-            this.SoundPlayCmp.ChannelNum = AT_1000.SoundLogic.CWaveHeader.ChannelNum.Mono;
-            this.SoundPlayCmp.FormatId = AT_1000.SoundLogic.CWaveHeader.FormatId.uLaw;
-            this.SoundPlayCmp.Freaquency = AT_1000.SoundLogic.CWaveHeader.Frequency.Freq8000;
+            this.SoundPlayCmp.BitPerSample = AT_1000.SoundLogic.CWaveHeader.BitPerSample.B8;
+            this.SoundPlayCmp.ChannelNum = AT_1000.SoundLogic.CWaveHeader.ChannelNum.MONORAL;
+            this.SoundPlayCmp.FormatId = AT_1000.SoundLogic.CWaveHeader.FormatId.MU_LAW;
+            this.SoundPlayCmp.Freaquency = AT_1000.SoundLogic.CWaveHeader.Frequency.F8;
             this.SoundPlayCmp.Location = new System.Drawing.Point(395, 80);
             this.SoundPlayCmp.MessageChannel = 1;
             this.SoundPlayCmp.Name = "SoundPlayCmp";
             this.SoundPlayCmp.PlayButtonEnable = true;
-            this.SoundPlayCmp.PlayMode = AT_1000.Control.CSoundPlayCmp.PLAY_MODE.CHANNEL;
+            this.SoundPlayCmp.PlayMode = AT_1000.Control.CSoundPlayCmp.PLAY_MODE.SOUND_FILE_FROM_CHANNEL_ID;
             this.SoundPlayCmp.Size = new System.Drawing.Size(350, 110);
             this.SoundPlayCmp.TabIndex = 3;
             this.SoundPlayCmp.PlayClick += new System.EventHandler<AT_1000.Control.PlayEventArgs>(this.SoundPlayCmp_PlayClick);

@@ -82,14 +82,14 @@ namespace SoundApp
             CWaveHeader wave_header = new CWaveHeader((uint)output_sound_length,
                                                         CWaveHeader.GetFormatFlag(ConvertFormat.FormatId, ConvertFormat.Frequency),
                                                         ConvertFormat.ChannelNum,
-                                                        CWaveHeader.HoyaFlag.NonHoya,
-                                                        CWaveHeader.CreateFlag.Original);
+                                                        CWaveHeader.HoyaFlag.NOT_HOYA,
+                                                        CWaveHeader.CreateFlag.PC_SOFTWARE);
             byte[] headerbuffer = wave_header.GetPrivateFileHeaderAt();
             FileWriter.Write(headerbuffer, 0, headerbuffer.Length);
 
             // データ変換開始
             if (OriginFormat.FormatId == CWaveHeader.FormatId.PCM
-                && (ConvertFormat.FormatId == CWaveHeader.FormatId.PCM || ConvertFormat.FormatId == CWaveHeader.FormatId.uLaw))
+                && (ConvertFormat.FormatId == CWaveHeader.FormatId.PCM || ConvertFormat.FormatId == CWaveHeader.FormatId.MU_LAW))
             {
                 if (!ConvertPCM(ref output_data))
                 {
@@ -97,7 +97,7 @@ namespace SoundApp
                     return;
                 }
             }
-            else if (OriginFormat.FormatId == CWaveHeader.FormatId.uLaw && ConvertFormat.FormatId == CWaveHeader.FormatId.uLaw)
+            else if (OriginFormat.FormatId == CWaveHeader.FormatId.MU_LAW && ConvertFormat.FormatId == CWaveHeader.FormatId.MU_LAW)
             {
                 if (!ConvertULawtoULaw(ref output_data))
                 {
@@ -190,7 +190,7 @@ namespace SoundApp
                 }
 
                 // ステレオならモノラルに変換
-                if (OriginFormat.ChannelNum == CWaveHeader.ChannelNum.Mono) wave_data = CCommonLogic.PCMToDouble(origin_data, (int)(count % 28800000));
+                if (OriginFormat.ChannelNum == CWaveHeader.ChannelNum.MONORAL) wave_data = CCommonLogic.PCMToDouble(origin_data, (int)(count % 28800000));
                 else wave_data = (CCommonLogic.PCMToDouble(origin_data, (int)(count % 28800000)) + CCommonLogic.PCMToDouble(origin_data, (int)(count % 28800000) + origin_samples)) / 2;
 
                 for (int filter_count = 0; filter_count < filter_output; filter_count++)
@@ -214,7 +214,7 @@ namespace SoundApp
                                     output_data[OutputLength % output_data.Length + pcm_count] = output_pcm[pcm_count];
                                 }
                                 break;
-                            case CWaveHeader.FormatId.uLaw:
+                            case CWaveHeader.FormatId.MU_LAW:
                                 output_data[OutputLength % output_data.Length] = CCommonLogic.PCMToULaw(output_wave_data);
                                 break;
                             default:

@@ -42,7 +42,7 @@ namespace SoundApp
 			Player   = new CSoundPlay();
 			// Recording is always mono in the format set just above, and the same format code is
 			// later saved in the channel list.
-			Recorder = new CSoundRecord(Format, CWaveHeader.ChannelNum.Mono);
+			Recorder = new CSoundRecord(Format, CWaveHeader.ChannelNum.MONORAL);
 
 			//画面初期化
 			labPlayTime.Text  = "  00:00";

@@ -142,17 +142,17 @@ namespace SoundApp
                 // unlisted ones, resets the path text so a rejected file cannot be assigned.
                 switch (this.SoundPlayCmp.SetImportFileInfo())
                 {
-                    case AT_1000.Control.CSoundPlayCmp.IMPORT_CHECK_RESULT.Success:
+                    case AT_1000.Control.CSoundPlayCmp.IMPORT_CHECK_RESULT.NO_ERROR:
                         this.btnChannelSave.Enabled = true;
                         break;
 
-                    case AT_1000.Control.CSoundPlayCmp.IMPORT_CHECK_RESULT.FormatError:
+                    case AT_1000.Control.CSoundPlayCmp.IMPORT_CHECK_RESULT.ENABLE_FORMAT:
                         CMessageDialog.ShowMessageDialog(CMessageDialog.DialogMessage.SoundImport_WaveFileFormatError, this.SoundPlayCmp.WaveFile, this.Text, 0); 
                         this.textFile.Text = "ファイルを選択してください。";
                         this.btnChannelSave.Enabled = false;
                         break;
 
-                    case AT_1000.Control.CSoundPlayCmp.IMPORT_CHECK_RESULT.LengthError:
+                    case AT_1000.Control.CSoundPlayCmp.IMPORT_CHECK_RESULT.ENABLE_LENGTH:
                         CMessageDialog.ShowMessageDialog(CMessageDialog.DialogMessage.SoundImport_WaveFileLengthError, this.SoundPlayCmp.WaveFile, this.Text, 0);
                         this.textFile.Text = "ファイルを選択してください。";
                         this.btnChannelSave.Enabled = false;
@@ -197,10 +197,10 @@ namespace SoundApp
                 this.btnChannelSave.Enabled = false;
 
                 // WAVE形式変換インスタンス生成
-                this.ConvertFormat.FormatId = AT_1000.SoundLogic.CWaveHeader.FormatId.RIFF_ALAW;
-                this.ConvertFormat.ChannelNum = AT_1000.SoundLogic.CWaveHeader.ChannelNum.Mono;
-                this.ConvertFormat.Frequency = AT_1000.SoundLogic.CWaveHeader.Frequency.RATE8k;
-                this.ConvertFormat.BitPerSample = AT_1000.SoundLogic.CWaveHeader.BitPerSample.BIT8;
+                this.ConvertFormat.FormatId = AT_1000.SoundLogic.CWaveHeader.FormatId.MU_LAW;
+                this.ConvertFormat.ChannelNum = AT_1000.SoundLogic.CWaveHeader.ChannelNum.MONORAL;
+                this.ConvertFormat.Frequency = AT_1000.SoundLogic.CWaveHeader.Frequency.F8;
+                this.ConvertFormat.BitPerSample = AT_1000.SoundLogic.CWaveHeader.BitPerSample.B8;
 
                 // WAVE形式変換 
                 frmConvertDialog WConvert = new frmConvertDialog(textFile.Text, ConvertFormat, CDefines.SoundDirectory + this.ChLogic.GetWaveFile(this.SelectedChannelId), this.SelectedChannelId);

@@ -179,7 +179,9 @@ namespace AT_1000.Base
         /// <summary>注意喚起</summary>
         CAUTION,
         /// <summary>不明</summary>
-        UNKNOWN
+        UNKNOWN,
+        /// <summary>処理エラー</summary>
+        ProcessError
     }
 
     /// <summary>本体状態</summary>

@@ -74,16 +74,16 @@ namespace SoundApp.SoundLogic
         {
             switch (fs)
             {
-                case CWaveHeader.Frequency.Fs_8KHz:
+                case CWaveHeader.Frequency.F8:
                     IIRFactor = IIR_8K;
                     break;
-                case CWaveHeader.Frequency.Fs_16KHz:
+                case CWaveHeader.Frequency.F16:
                     IIRFactor = IIR_16K;
                     break;
-                case CWaveHeader.Frequency.Fs_22_05KHz:
+                case CWaveHeader.Frequency.F22:
                     IIRFactor = IIR_22K;
                     break;
-                case CWaveHeader.Frequency.Fs_44_1KHz:
+                case CWaveHeader.Frequency.F44:
                     IIRFactor = IIR_44K;
                     break;
                 default:

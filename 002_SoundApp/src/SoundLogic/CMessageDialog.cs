@@ -108,7 +108,7 @@ namespace SoundApp.SoundLogic
 				//録音処理:録音時間が1チャネル当りの録音長を超えた
 				case DialogMessage.Record_MaxLengthError:
 					// The log is written before the dialog opens, so the entry exists however the
-					// user dismisses it. The ProcessError entries here use 512 and the Operation
+					// user dismisses it. The ProcessError entries here use 512 and the INFO
 					// entries use 256.
 					AT_1000.Base.ProgramBase.WriteTextLog(AT_1000.Base.LogType.ProcessError, 512, 0, @"1チャネル当りの録音長を超えたため、録音を停止しました。");
 					Result = MessageBox.Show(@"1チャネル当りの録音長を超えたため、録音を停止しました。",
@@ -207,7 +207,7 @@ namespace SoundApp.SoundLogic
 
 			//設定保存完了
 			case DialogMessage.VoiceCreate_SettingExport:
-				AT_1000.Base.ProgramBase.WriteTextLog(AT_1000.Base.LogType.Operation, 256, 0, "保存に成功しました。");
+				AT_1000.Base.ProgramBase.WriteTextLog(AT_1000.Base.LogType.INFO, 256, 0, "保存に成功しました。");
 				Result = MessageBox.Show("保存に成功しました。",
 										 @"AT-1000データ入力ソフト", MessageBoxButtons.OK,
 										 MessageBoxIcon.Information,
@@ -220,7 +220,7 @@ namespace SoundApp.SoundLogic
 				// and title are passed through, and its result is returned unchanged. The last
 				// argument is empty, so no extra text is added here.
 				Result = AT_1000.Logic.CMessageDlg.ShowMessageDialog(null,
-					AT_1000.Logic.CMessageDlg.MessageNo.SPEECH_COMPOSE_SETTING_EXPORT_ERROR, SubCode, title, "");
+					AT_1000.Logic.CMessageDlg.MessageNo.NO73, SubCode, title, "");
 				break;
 
 			//読込対象ファイル不足
@@ -233,7 +233,7 @@ namespace SoundApp.SoundLogic
 
 			//設定読込完了
 			case DialogMessage.VoiceCreate_SettingImport:
-				AT_1000.Base.ProgramBase.WriteTextLog(AT_1000.Base.LogType.Operation, 256, 0, "読込に成功しました。");
+				AT_1000.Base.ProgramBase.WriteTextLog(AT_1000.Base.LogType.INFO, 256, 0, "読込に成功しました。");
 				Result = MessageBox.Show("読込に成功しました。",
 										 @"AT-1000データ入力ソフト", MessageBoxButtons.OK,
 										 MessageBoxIcon.Information,
@@ -245,7 +245,7 @@ namespace SoundApp.SoundLogic
 				// This works the same way as the export error: it passes SubCode and title to the
 				// shared dialog, with no owner and no extra text.
 				Result = AT_1000.Logic.CMessageDlg.ShowMessageDialog(null,
-					AT_1000.Logic.CMessageDlg.MessageNo.SPEECH_COMPOSE_SETTING_IMPORT_ERROR, SubCode, title, "");
+					AT_1000.Logic.CMessageDlg.MessageNo.NO76, SubCode, title, "");
 				break;
 
 			//設定初期化確認
@@ -510,13 +510,13 @@ namespace SoundApp.SoundLogic
 					// therefore leaves a trailing blank line. SubCode is forwarded to the shared
 					// dialog so it can be shown or logged with the message number.
 					return AT_1000.Logic.CMessageDlg.ShowMessageDialog(null,
-						AT_1000.Logic.CMessageDlg.MessageNo.MAINTE_PROCESS_DBERROR, SubCode, title,
+						AT_1000.Logic.CMessageDlg.MessageNo.NO3, SubCode, title,
 						string.Format("データベースの読み込みに失敗しました。\r\n{0}", str));
 
 				//データベース書込エラー処理
 				case DialogMessage.ChannelSettingWriteError:
 					return AT_1000.Logic.CMessageDlg.ShowMessageDialog(null,
-						AT_1000.Logic.CMessageDlg.MessageNo.REGISTERING_PROCESS_DBERROR, SubCode, title,
+						AT_1000.Logic.CMessageDlg.MessageNo.NO47, SubCode, title,
 						string.Format("データベースの書き込みに失敗しました。\r\n{0}", str));
 
 				//音声情報取得エラー処理
@@ -524,50 +524,50 @@ namespace SoundApp.SoundLogic
 					// Each device-dialog case maps to its own MessageNo. Changing a mapping
 					// changes which error number the shared dialog reports for that failure.
 					return AT_1000.Logic.CMessageDlg.ShowMessageDialog(null,
-						AT_1000.Logic.CMessageDlg.MessageNo.PLAYBACK_PROCESS_ERROR_4, SubCode, title,
+						AT_1000.Logic.CMessageDlg.MessageNo.NO78, SubCode, title,
 						string.Format("音声情報を読み込めませんでした。\r\nファイルが見つからないか、ファイル形式が認識できませんでした。\r\n{0}", str));
 
 				//サウンド再生処理エラー
 				case DialogMessage.SoundPlayError:
 					return AT_1000.Logic.CMessageDlg.ShowMessageDialog(null,
-						AT_1000.Logic.CMessageDlg.MessageNo.PLAYBACK_ERROR_2, SubCode, title,
+						AT_1000.Logic.CMessageDlg.MessageNo.NO77, SubCode, title,
 						string.Format("再生に失敗しました。\r\nスピーカーの接続、再生デバイスを確認してください。\r\n{0}", str));
 
 
 				//録音処理:録音デバイスでエラー
 				case DialogMessage.Record_SoundRecordError:
 					return AT_1000.Logic.CMessageDlg.ShowMessageDialog(null,
-						AT_1000.Logic.CMessageDlg.MessageNo.RECORDING_PROCESS_ERROR_2, SubCode, title,
+						AT_1000.Logic.CMessageDlg.MessageNo.NO79, SubCode, title,
 						string.Format("録音に失敗しました。\r\nマイクの接続、録音デバイスを確認してください。\r\n{0}", str));
 
 				//録音処理:録音停止時エラー
 				case DialogMessage.Record_RecordStopError:
 					return AT_1000.Logic.CMessageDlg.ShowMessageDialog(null,
-						AT_1000.Logic.CMessageDlg.MessageNo.RECORDING_PROCESS_ERROR_3, SubCode, title,
+						AT_1000.Logic.CMessageDlg.MessageNo.NO80, SubCode, title,
 						string.Format("音声ファイルの作成に失敗しました。\r\n{0}", str));
 
 				//録音処理:録音時モニター処理でエラーが発生
 				case DialogMessage.Record_RecordMonitorError:
 					return AT_1000.Logic.CMessageDlg.ShowMessageDialog(null,
-						AT_1000.Logic.CMessageDlg.MessageNo.RECORDING_PROCESS_ERROR_4, SubCode, title,
+						AT_1000.Logic.CMessageDlg.MessageNo.NO81, SubCode, title,
 						string.Format("録音モニターに失敗しました。\r\nマイクの接続、録音デバイスを確認してください。\r\n{0}", str));
 
 				//音声合成設定の読込エラー
 				case DialogMessage.VoiceCreate_VoiceCreateSettingReadError:
 					return AT_1000.Logic.CMessageDlg.ShowMessageDialog(null,
-						AT_1000.Logic.CMessageDlg.MessageNo.SPEECH_COMPOSE_PROECSS_SYSTEMVALUE_DBERROR, SubCode, title,
+						AT_1000.Logic.CMessageDlg.MessageNo.NO83, SubCode, title,
 						string.Format("音声合成の設定読み込みに失敗しました。\r\n{0}", str));
 
 				//音声合成設定の書込エラー
 				case DialogMessage.VoiceCreate_VoiceCreateSettingWriteError:
 					return AT_1000.Logic.CMessageDlg.ShowMessageDialog(null,
-						AT_1000.Logic.CMessageDlg.MessageNo.SPEECH_COMPOSE_PROECSS_SYSTEMVALUE_WRITEERROR, SubCode, title,
+						AT_1000.Logic.CMessageDlg.MessageNo.NO84, SubCode, title,
 						string.Format("音声合成の設定書き込みに失敗しました。\r\n{0}", str));
 
 				//HOYAライブラリ読込不可の例外
 				case DialogMessage.VoiceCreate_HoyaLibraryReadError:
 					return AT_1000.Logic.CMessageDlg.ShowMessageDialog(null,
-						AT_1000.Logic.CMessageDlg.MessageNo.SPEECH_COMPOSE_PROCESS_ERROR, SubCode, title,
+						AT_1000.Logic.CMessageDlg.MessageNo.NO85, SubCode, title,
 						string.Format("音声合成ライブラリの読み込みに失敗しました。\r\n再インストールしてください。\r\n{0}", str));
 
 				//HOYA禁止文字
@@ -594,7 +594,7 @@ namespace SoundApp.SoundLogic
 					// The text tells the user the dictionary file was initialised. That reset has
 					// to have been done by the caller before this call.
 					return AT_1000.Logic.CMessageDlg.ShowMessageDialog(null,
-						AT_1000.Logic.CMessageDlg.MessageNo.DICTIONARY_FILE_READ_ERROR, SubCode, title,
+						AT_1000.Logic.CMessageDlg.MessageNo.NO90, SubCode, title,
 						string.Format("ユーザー辞書の読み込みに失敗しました。\r\n辞書ファイルを初期化しました。\r\n{0}", str));
 
 				//辞書ファイルの書き込みに失敗しました。
@@ -609,7 +609,7 @@ namespace SoundApp.SoundLogic
 				//合成音の作成に失敗しました。
 				case DialogMessage.VoiceCreate_VoiceCreateError:
 					return AT_1000.Logic.CMessageDlg.ShowMessageDialog(null,
-						AT_1000.Logic.CMessageDlg.MessageNo.SPEECH_COMPOSE_PROCESS_ERROR_2, SubCode, title,
+						AT_1000.Logic.CMessageDlg.MessageNo.NO91, SubCode, title,
 						string.Format("合成音の作成に失敗しました。\r\n{0}", str));
 
 
@@ -618,7 +618,7 @@ namespace SoundApp.SoundLogic
 					// As with the dictionary, the text reports that the sentence file was already
 					// initialised by the caller.
 					return AT_1000.Logic.CMessageDlg.ShowMessageDialog(null,
-						AT_1000.Logic.CMessageDlg.MessageNo.SENTENCE_PROCESS_ERROR, SubCode, title,
+						AT_1000.Logic.CMessageDlg.MessageNo.NO99, SubCode, title,
 						string.Format("文章ファイルの読み込みに失敗しました。\r\n文章ファイルは初期化されました。\r\n{0}", str));
 
 				//HOYA禁止文字
