@@ -158,7 +158,7 @@ namespace SoundApp
                     form = new frmRecord();
                     break;
                 case CSoundMenu.SoundFunc.Func_VoiceCreate:
-                    form = new frmVoiceCreate();
+                    return; //VOICE
                     break;
                 case CSoundMenu.SoundFunc.Func_SoundImport:
                     form = new frmSoundImport();

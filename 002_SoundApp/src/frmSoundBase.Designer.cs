@@ -48,6 +48,7 @@ namespace SoundApp
             // 
             // SoundMenu
             // 
+            this.SoundMenu.Dock = System.Windows.Forms.DockStyle.Top;
             this.SoundMenu.Location = new System.Drawing.Point(0, 0);
             this.SoundMenu.Name = "SoundMenu";
             this.SoundMenu.SelectedButton = SoundApp.Control.CSoundMenu.SoundFunc.Func_Record;
@@ -141,8 +142,7 @@ namespace SoundApp
             // 
             // frmSoundBase
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(770, 649);
             this.Controls.Add(this.btnSend);
             this.Controls.Add(this.tabChannelList);

@@ -121,7 +121,7 @@ namespace AT_1000.SoundLogic
 		/// The static paths are built once at type initialisation from the roaming application data
 		/// folder; changing SoundDirectoryName at run time does not rebuild them.
 		/// </summary>
-		public static string SoundDirectory = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + string.Format("\\{0}\\{1}\\{2}\\{3}\\", "FENTEBEX", "AT-1000PC", "Reg", SoundDirectoryName);// クライアントＯＧＭファイル保管フォルダ
+		public static string SoundDirectory = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "FENTEBEX", "AT-1000PC", "Reg", SoundDirectoryName) + System.IO.Path.DirectorySeparatorChar;// クライアントＯＧＭファイル保管フォルダ
 		/// <summary>
 		/// The file name constant is used here before it is declared, which is allowed because it
 		/// is const and resolved at compile time.
