@@ -157,9 +157,7 @@ namespace SoundApp
                 case CSoundMenu.SoundFunc.Func_Record:
                     form = new frmRecord();
                     break;
-                case CSoundMenu.SoundFunc.Func_VoiceCreate:
-                    return; //VOICE
-                    break;
+                // 音声合成（frmVoiceCreate）はビルドに入るまでこの画面に戻る（default）
                 case CSoundMenu.SoundFunc.Func_SoundImport:
                     form = new frmSoundImport();
                     break;
