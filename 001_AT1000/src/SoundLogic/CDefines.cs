@@ -233,7 +233,20 @@ namespace AT_1000.SoundLogic
 		public enum Talker
 		{
 			HARUKA = (int)3,    /* 話者選択：ハルカ  */
-			RISA = (int)8       /* 話者選択：リサ    */
+			RISA = (int)8,      /* 話者選択：リサ    */
+			HOYA = HARUKA       /* 話者選択：音声作成画面の既定話者（ハルカ）  */
+		}
+
+		/// <summary>
+		/// 音声作成画面のアクセント強弱コンボボックスの並び（強い・やや強い・標準・やや弱い・弱い）
+		/// </summary>
+		public enum AccentLevelCmbIndex
+		{
+			StrongAccent = 0,       /* 強い      */
+			LittleStrongAccent,     /* やや強い  */
+			Nomal,                  /* 標準      */
+			LittleLowAccent,        /* やや弱い  */
+			LowAccent               /* 弱い      */
 		}
 
 		/// <summary>

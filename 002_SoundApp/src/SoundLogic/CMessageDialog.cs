@@ -13,6 +13,24 @@ namespace SoundApp.SoundLogic
 		/// of every member after it. Each member is handled by only one overload, except
 		/// VoiceCreate_InputTextSpecialCharError, which both handle with different text.
 		/// </summary>
+		/// <summary>
+		/// ダイアログのアイコン指定（Button と OR してサブコードとして渡す。値はログ・表示のサブコードになる）
+		/// </summary>
+		public enum Icon
+		{
+			Error = (int)MessageBoxIcon.Error,
+			Information = (int)MessageBoxIcon.Information
+		};
+
+		/// <summary>
+		/// ダイアログのボタン指定（Icon と OR してサブコードとして渡す）
+		/// </summary>
+		public enum Button
+		{
+			Button_OK = (int)MessageBoxButtons.OK,
+			Button_YesNo = (int)MessageBoxButtons.YesNo
+		};
+
 		public enum DialogMessage
 		{
 			ChannelSettingReadError = 0,
@@ -181,7 +199,7 @@ namespace SoundApp.SoundLogic
 
 			//合成音が1チャネル当りの録音長を超えた
 			case DialogMessage.VoiceCreate_MaxLengthError:
-				AT_1000.Base.ProgramBase.WriteTextLog(AT_1000.Base.LogType.ProcessError, 512, 0, "1チャネル当りの録音長を超えたため、合成音を作成できませんでした。");
+				AT_1000.Base.ProgramBase.WriteTextLog(AT_1000.Base.LogType.WARNING, 512, 0, "1チャネル当りの録音長を超えたため、合成音を作成できませんでした。");
 				Result = MessageBox.Show("1チャネル当りの録音長を超えたため、合成音を作成できませんでした。",
 										 @"AT-1000データ入力ソフト", MessageBoxButtons.OK,
 										 MessageBoxIcon.Warning,
@@ -190,7 +208,7 @@ namespace SoundApp.SoundLogic
 
 			//発音できない文章
 			case DialogMessage.VoiceCreate_NoVoiceError:
-				AT_1000.Base.ProgramBase.WriteTextLog(AT_1000.Base.LogType.ProcessError, 512, 0, "発音できない文章のため、合成音を作成できませんでした。");
+				AT_1000.Base.ProgramBase.WriteTextLog(AT_1000.Base.LogType.WARNING, 512, 0, "発音できない文章のため、合成音を作成できませんでした。");
 				Result = MessageBox.Show("発音できない文章のため、合成音を作成できませんでした。",
 										 @"AT-1000データ入力ソフト", MessageBoxButtons.OK,
 										 MessageBoxIcon.Warning,
@@ -207,7 +225,7 @@ namespace SoundApp.SoundLogic
 
 			//設定保存完了
 			case DialogMessage.VoiceCreate_SettingExport:
-				AT_1000.Base.ProgramBase.WriteTextLog(AT_1000.Base.LogType.Operation, 256, 0, "保存に成功しました。");
+				AT_1000.Base.ProgramBase.WriteTextLog(AT_1000.Base.LogType.INFO, 256, 0, "保存に成功しました。");
 				Result = MessageBox.Show("保存に成功しました。",
 										 @"AT-1000データ入力ソフト", MessageBoxButtons.OK,
 										 MessageBoxIcon.Information,
@@ -220,7 +238,7 @@ namespace SoundApp.SoundLogic
 				// and title are passed through, and its result is returned unchanged. The last
 				// argument is empty, so no extra text is added here.
 				Result = AT_1000.Logic.CMessageDlg.ShowMessageDialog(null,
-					AT_1000.Logic.CMessageDlg.MessageNo.SPEECH_COMPOSE_SETTING_EXPORT_ERROR, SubCode, title, "");
+					AT_1000.Logic.CMessageDlg.MessageNo.NO73, SubCode, title, "");
 				break;
 
 			//読込対象ファイル不足
@@ -233,7 +251,7 @@ namespace SoundApp.SoundLogic
 
 			//設定読込完了
 			case DialogMessage.VoiceCreate_SettingImport:
-				AT_1000.Base.ProgramBase.WriteTextLog(AT_1000.Base.LogType.Operation, 256, 0, "読込に成功しました。");
+				AT_1000.Base.ProgramBase.WriteTextLog(AT_1000.Base.LogType.INFO, 256, 0, "読込に成功しました。");
 				Result = MessageBox.Show("読込に成功しました。",
 										 @"AT-1000データ入力ソフト", MessageBoxButtons.OK,
 										 MessageBoxIcon.Information,
@@ -245,7 +263,7 @@ namespace SoundApp.SoundLogic
 				// This works the same way as the export error: it passes SubCode and title to the
 				// shared dialog, with no owner and no extra text.
 				Result = AT_1000.Logic.CMessageDlg.ShowMessageDialog(null,
-					AT_1000.Logic.CMessageDlg.MessageNo.SPEECH_COMPOSE_SETTING_IMPORT_ERROR, SubCode, title, "");
+					AT_1000.Logic.CMessageDlg.MessageNo.NO76, SubCode, title, "");
 				break;
 
 			//設定初期化確認
@@ -555,19 +573,19 @@ namespace SoundApp.SoundLogic
 				//音声合成設定の読込エラー
 				case DialogMessage.VoiceCreate_VoiceCreateSettingReadError:
 					return AT_1000.Logic.CMessageDlg.ShowMessageDialog(null,
-						AT_1000.Logic.CMessageDlg.MessageNo.SPEECH_COMPOSE_PROECSS_SYSTEMVALUE_DBERROR, SubCode, title,
+						AT_1000.Logic.CMessageDlg.MessageNo.NO83, SubCode, title,
 						string.Format("音声合成の設定読み込みに失敗しました。\r\n{0}", str));
 
 				//音声合成設定の書込エラー
 				case DialogMessage.VoiceCreate_VoiceCreateSettingWriteError:
 					return AT_1000.Logic.CMessageDlg.ShowMessageDialog(null,
-						AT_1000.Logic.CMessageDlg.MessageNo.SPEECH_COMPOSE_PROECSS_SYSTEMVALUE_WRITEERROR, SubCode, title,
+						AT_1000.Logic.CMessageDlg.MessageNo.NO84, SubCode, title,
 						string.Format("音声合成の設定書き込みに失敗しました。\r\n{0}", str));
 
 				//HOYAライブラリ読込不可の例外
 				case DialogMessage.VoiceCreate_HoyaLibraryReadError:
 					return AT_1000.Logic.CMessageDlg.ShowMessageDialog(null,
-						AT_1000.Logic.CMessageDlg.MessageNo.SPEECH_COMPOSE_PROCESS_ERROR, SubCode, title,
+						AT_1000.Logic.CMessageDlg.MessageNo.NO85, SubCode, title,
 						string.Format("音声合成ライブラリの読み込みに失敗しました。\r\n再インストールしてください。\r\n{0}", str));
 
 				//HOYA禁止文字
@@ -594,7 +612,7 @@ namespace SoundApp.SoundLogic
 					// The text tells the user the dictionary file was initialised. That reset has
 					// to have been done by the caller before this call.
 					return AT_1000.Logic.CMessageDlg.ShowMessageDialog(null,
-						AT_1000.Logic.CMessageDlg.MessageNo.DICTIONARY_FILE_READ_ERROR, SubCode, title,
+						AT_1000.Logic.CMessageDlg.MessageNo.NO90, SubCode, title,
 						string.Format("ユーザー辞書の読み込みに失敗しました。\r\n辞書ファイルを初期化しました。\r\n{0}", str));
 
 				//辞書ファイルの書き込みに失敗しました。
@@ -609,7 +627,7 @@ namespace SoundApp.SoundLogic
 				//合成音の作成に失敗しました。
 				case DialogMessage.VoiceCreate_VoiceCreateError:
 					return AT_1000.Logic.CMessageDlg.ShowMessageDialog(null,
-						AT_1000.Logic.CMessageDlg.MessageNo.SPEECH_COMPOSE_PROCESS_ERROR_2, SubCode, title,
+						AT_1000.Logic.CMessageDlg.MessageNo.NO91, SubCode, title,
 						string.Format("合成音の作成に失敗しました。\r\n{0}", str));
 
 
@@ -618,7 +636,7 @@ namespace SoundApp.SoundLogic
 					// As with the dictionary, the text reports that the sentence file was already
 					// initialised by the caller.
 					return AT_1000.Logic.CMessageDlg.ShowMessageDialog(null,
-						AT_1000.Logic.CMessageDlg.MessageNo.SENTENCE_PROCESS_ERROR, SubCode, title,
+						AT_1000.Logic.CMessageDlg.MessageNo.NO99, SubCode, title,
 						string.Format("文章ファイルの読み込みに失敗しました。\r\n文章ファイルは初期化されました。\r\n{0}", str));
 
 				//HOYA禁止文字
