@@ -161,15 +161,15 @@ namespace SoundApp
             // 
             // SoundPlayCmp
             // 
-            this.SoundPlayCmp.BitPerSample = AT_1000.SoundLogic.CWaveHeader.BitPerSample.Bit8;
-            this.SoundPlayCmp.ChannelNum = AT_1000.SoundLogic.CWaveHeader.ChannelNum.Mono;
-            this.SoundPlayCmp.FormatId = AT_1000.SoundLogic.CWaveHeader.FormatId.MuLaw;
-            this.SoundPlayCmp.Freaquency = AT_1000.SoundLogic.CWaveHeader.Frequency.Hz8000;
+            this.SoundPlayCmp.BitPerSample = AT_1000.SoundLogic.CWaveHeader.BitPerSample.B8;
+            this.SoundPlayCmp.ChannelNum = AT_1000.SoundLogic.CWaveHeader.ChannelNum.MONORAL;
+            this.SoundPlayCmp.FormatId = AT_1000.SoundLogic.CWaveHeader.FormatId.MU_LAW;
+            this.SoundPlayCmp.Freaquency = AT_1000.SoundLogic.CWaveHeader.Frequency.F8;
             this.SoundPlayCmp.Location = new System.Drawing.Point(383, 417);
             this.SoundPlayCmp.MessageChannel = 0;
             this.SoundPlayCmp.Name = "SoundPlayCmp";
             this.SoundPlayCmp.PlayButtonEnable = true;
-            this.SoundPlayCmp.PlayMode = AT_1000.Control.CSoundPlayCmp.PLAY_MODE.All;
+            this.SoundPlayCmp.PlayMode = AT_1000.Control.CSoundPlayCmp.PLAY_MODE.SENTENCE_VOICE;
             this.SoundPlayCmp.Size = new System.Drawing.Size(348, 121);
             this.SoundPlayCmp.TabIndex = 4;
             this.SoundPlayCmp.PlayClick += new System.EventHandler<AT_1000.Control.PlayEventArgs>(this.SoundPlayCmp_PlayClick);

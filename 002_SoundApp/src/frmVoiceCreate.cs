@@ -297,7 +297,7 @@ namespace SoundApp
             this.SetRecRadio(this.SelectedChannelId, this.rdbEnableRec, this.rdbDisableRec);
 
             // HOYAで作成した音声の場合、読上文章テキスト・タグ情報を取得して画面に反映
-            if ((ChLogic.GetHoyaFlag(this.SelectedChannelId)) == (int)CDefines.HoyaFlag.Created)
+            if ((ChLogic.GetHoyaFlag(this.SelectedChannelId)) == (int)CWaveHeader.HoyaFlag.HOYA)
             {
                 // The wave file path is the shared sound directory plus the file name stored for
                 // the channel, with no separator added here.
@@ -503,15 +503,15 @@ namespace SoundApp
                             // from the stored channel settings.
                             if (this.rdbEnableRec.Checked)
                             {
-                                RecId = (int)CDefines.RecId.EnableRec;
+                                RecId = (int)Data.DsMain.TAT_CHANNEL_LIST.ANSWER_RECORD_TYPE.有効;
                             }
                             else
                             { 
-                                RecId = (int)CDefines.RecId.DisableRec;
+                                RecId = (int)Data.DsMain.TAT_CHANNEL_LIST.ANSWER_RECORD_TYPE.無効;
                             }
 
                             // シナリオ登録
-                            ChLogic.UpdateChannelList(this.SelectedChannelId, this.VCLogic.CreateLength, (int)CDefines.FileType.Wave, (int)CDefines.VoiceFlag.Yes, (int)Format, RecId);
+                            ChLogic.UpdateChannelList(this.SelectedChannelId, this.VCLogic.CreateLength, (int)CWaveHeader.HoyaFlag.HOYA, (int)CDefines.TrueOrFalse.FLAG_TRUE, (int)Format, RecId);
 
                             // 録音メッセージテーブル更新
                             this.UpdateMessageTbl();
@@ -562,13 +562,13 @@ namespace SoundApp
                 if (SelectStart != SelectEnd)
                 {
                     // 選択範囲のレベルタグを削除
-                    this.VCLogic.DeleteTag(CTagListElement.VTML_TagSet.Level, SelectStart, SelectEnd);
+                    this.VCLogic.DeleteTag(CTagListElement.VTML_TagSet.VTML_ACCENT, SelectStart, SelectEnd);
 
                     // 「標準」じゃない場合
-                    if (Level != CTagListElement.AccentLevel.Normal)
+                    if (Level != CTagListElement.AccentLevel.Standard)
                     {
                         // タグ情報追加
-                        this.VCLogic.AddTag(CTagListElement.VTML_TagSet.Level, (int)Level, SelectStart, SelectEnd, CTagListElement.PauseTypeList.None);
+                        this.VCLogic.AddTag(CTagListElement.VTML_TagSet.VTML_ACCENT, (int)Level, SelectStart, SelectEnd, CTagListElement.PauseTypeList.NON);
                     }
 
                     // 読上文章タグ余白ピクチャー登録処理
@@ -598,7 +598,7 @@ namespace SoundApp
                 CTagListElement.PauseTypeList Type = (CTagListElement.PauseTypeList)this.cmbPause.SelectedIndex;
 
                 // 選択している場合（選択終了文字まで削除する）
-                if (Length == (int)CDefines.EmptyCheck.None && this.tbhSpeechText.SelectionLength != 0)
+                if (Length == CTagListElement.NON_VALUE && this.tbhSpeechText.SelectionLength != 0)
                 {
                     // The loop bound is inclusive, so it also clears a pause sitting on the
                     // character just after the selection. For example, a selection from 3 to 5
@@ -606,19 +606,19 @@ namespace SoundApp
                     for (int i = SelectStart; i <= SelectEnd; i++)
                     {
                         // ポーズタグ削除
-                        this.VCLogic.DeleteTag(CTagListElement.VTML_TagSet.Pause, i, -1);
+                        this.VCLogic.DeleteTag(CTagListElement.VTML_TagSet.VTML_PAUSE, i, -1);
                     }
                 }
                 else
                 {
                     // ポーズタグ削除
-                    this.VCLogic.DeleteTag(CTagListElement.VTML_TagSet.Pause, SelectStart, -1);
+                    this.VCLogic.DeleteTag(CTagListElement.VTML_TagSet.VTML_PAUSE, SelectStart, -1);
 
                     // ポーズ時間「削除」以外は追加する
-                    if (Length != (int)CDefines.EmptyCheck.None)
+                    if (Length != CTagListElement.NON_VALUE)
                     {
                         // ポーズタグ追加
-                        this.VCLogic.AddTag(CTagListElement.VTML_TagSet.Pause, Length, SelectStart, -1, Type);
+                        this.VCLogic.AddTag(CTagListElement.VTML_TagSet.VTML_PAUSE, Length, SelectStart, -1, Type);
                     }
                 }
 
@@ -730,14 +730,14 @@ namespace SoundApp
                 {
                     // 再生モードがSelect（Paragraph or Sentence or Word）の場合、選択文字で再生
                     sText = this.VCLogic.InsertTag(this.tbhSpeechText.SpeechText, this.tbhSpeechText.CursorIndex, this.tbhSpeechText.SelectionLength);
-                    this.SoundPlayCmp.PlayMode = CSoundPlayCmp.PLAY_MODE.Select;
+                    this.SoundPlayCmp.PlayMode = CSoundPlayCmp.PLAY_MODE.SENTENCE_PART_VOICE;
                     this.SoundPlayCmp.TimeBarReset(false);
                 }
                 else
                 {
                     // 再生モードがAll（Paragraph or Sentence or Word）の場合、全文を再生
                     sText = this.VCLogic.InsertTag(this.tbhSpeechText.SpeechText);
-                    this.SoundPlayCmp.PlayMode = CSoundPlayCmp.PLAY_MODE.All;
+                    this.SoundPlayCmp.PlayMode = CSoundPlayCmp.PLAY_MODE.SENTENCE_VOICE;
                 }
 
                 // HOYA作成 一時ファイル
@@ -1195,21 +1195,21 @@ namespace SoundApp
             {
                 // 「強い」選択時
                 case (int)CDefines.AccentLevelCmbIndex.StrongAccent :
-                    return CTagListElement.AccentLevel.StrongAccent;
+                    return CTagListElement.AccentLevel.Strongest;
                 // 「やや強い」選択時
                 case (int)CDefines.AccentLevelCmbIndex.LittleStrongAccent :
-                    return CTagListElement.AccentLevel.LittleStrongAccent;
+                    return CTagListElement.AccentLevel.Stronger;
                 // 「標準」選択時
                 case (int)CDefines.AccentLevelCmbIndex.Nomal:
-                    return CTagListElement.AccentLevel.Normal;
+                    return CTagListElement.AccentLevel.Standard;
                 // 「やや弱い」選択時
                 case (int)CDefines.AccentLevelCmbIndex.LittleLowAccent :
-                    return CTagListElement.AccentLevel.LittleLowAccent;
+                    return CTagListElement.AccentLevel.Weeker;
                 // 「弱い」選択時
                 case (int)CDefines.AccentLevelCmbIndex.LowAccent :
-                    return CTagListElement.AccentLevel.LowAccent;
+                    return CTagListElement.AccentLevel.Weekest;
                 default:
-                    return CTagListElement.AccentLevel.Normal;
+                    return CTagListElement.AccentLevel.Standard;
             }
         }
 
@@ -1223,24 +1223,24 @@ namespace SoundApp
             switch (cmbIndex)
             {
                 // 「大」選択時
-                case (int)CDefines.PauseLengthCmbIndex.Large :
+                case (int)CTagListElement.PauseTypeList.LONG :
                     // The setting key names are spelled "Pouse" as stored in SetTbl; changing the
                     // spelling here would break the lookup. First throws if the key is missing,
                     // and int.Parse throws if the value is not a number.
                     return (int.Parse((from x in this.VCLogic.SetTbl where x.KeyName == "PouseLong" select x.KeyValue).First()));
                 // 「中」選択時
-                case (int)CDefines.PauseLengthCmbIndex.Middle :
+                case (int)CTagListElement.PauseTypeList.MIDDLE :
                     return (int.Parse((from x in this.VCLogic.SetTbl where x.KeyName == "PouseMiddle" select x.KeyValue).First()));
                 // 「小」選択時
-                case (int)CDefines.PauseLengthCmbIndex.Small :
+                case (int)CTagListElement.PauseTypeList.SHORT :
                     return (int.Parse((from x in this.VCLogic.SetTbl where x.KeyName == "PouseShort" select x.KeyValue).First()));
                 // 「削除」選択時
-                case (int)CDefines.PauseLengthCmbIndex.Delete :
+                case (int)CTagListElement.PauseTypeList.NON :
                     // Delete and any unknown index return the None value, which the pause handler
                     // reads as "remove the pause".
-                    return (int)CDefines.EmptyCheck.None;
+                    return CTagListElement.NON_VALUE;
                 default:
-                    return (int)CDefines.EmptyCheck.None;
+                    return CTagListElement.NON_VALUE;
             }
         }
 

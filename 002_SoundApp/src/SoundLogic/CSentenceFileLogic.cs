@@ -135,20 +135,20 @@ namespace SoundApp.SoundLogic
                                 new XElement(elmMessage,
                                     Template1),
                                 new XElement(elmVtmlTag,
-                                    new XAttribute(atrTag, CTagListElement.VTML_TagSet.Short),
-                                    new XAttribute(atrType, CTagListElement.VTML_TagType.Pause),
+                                    new XAttribute(atrTag, CTagListElement.VTML_TagSet.VTML_PAUSE),
+                                    new XAttribute(atrType, CTagListElement.VTML_TagType.INSERT),
                                     new XAttribute(atrInsertIndex, 26),
                                     new XAttribute(atrValue, TemplatePauseTime),
                                     new XAttribute(atrEndIndex, 26),
-                                    new XAttribute(atrPauseType, CTagListElement.PauseTypeList.Short)
+                                    new XAttribute(atrPauseType, CTagListElement.PauseTypeList.SHORT)
                                     ),
                                 new XElement(elmVtmlTag,
-                                    new XAttribute(atrTag, CTagListElement.VTML_TagSet.Short),
-                                    new XAttribute(atrType, CTagListElement.VTML_TagType.Pause),
+                                    new XAttribute(atrTag, CTagListElement.VTML_TagSet.VTML_PAUSE),
+                                    new XAttribute(atrType, CTagListElement.VTML_TagType.INSERT),
                                     new XAttribute(atrInsertIndex, 41),
                                     new XAttribute(atrValue, TemplatePauseTime),
                                     new XAttribute(atrEndIndex, 41),
-                                    new XAttribute(atrPauseType, CTagListElement.PauseTypeList.Short)
+                                    new XAttribute(atrPauseType, CTagListElement.PauseTypeList.SHORT)
                                     )
                                 ),
                             new XElement(elmSentence,
@@ -162,20 +162,20 @@ namespace SoundApp.SoundLogic
                                 new XElement(elmMessage,
                                     Template3),
                                 new XElement(elmVtmlTag,
-                                    new XAttribute(atrTag, CTagListElement.VTML_TagSet.Short),
-                                    new XAttribute(atrType, CTagListElement.VTML_TagType.Pause),
+                                    new XAttribute(atrTag, CTagListElement.VTML_TagSet.VTML_PAUSE),
+                                    new XAttribute(atrType, CTagListElement.VTML_TagType.INSERT),
                                     new XAttribute(atrInsertIndex, 65),
                                     new XAttribute(atrValue, TemplatePauseTime),
                                     new XAttribute(atrEndIndex, 65),
-                                    new XAttribute(atrPauseType, CTagListElement.PauseTypeList.Short)
+                                    new XAttribute(atrPauseType, CTagListElement.PauseTypeList.SHORT)
                                     ),
                                 new XElement(elmVtmlTag,
-                                    new XAttribute(atrTag, CTagListElement.VTML_TagSet.Short),
-                                    new XAttribute(atrType, CTagListElement.VTML_TagType.Pause),
+                                    new XAttribute(atrTag, CTagListElement.VTML_TagSet.VTML_PAUSE),
+                                    new XAttribute(atrType, CTagListElement.VTML_TagType.INSERT),
                                     new XAttribute(atrInsertIndex, 79),
                                     new XAttribute(atrValue, TemplatePauseTime),
                                     new XAttribute(atrEndIndex, 79),
-                                    new XAttribute(atrPauseType, CTagListElement.PauseTypeList.Short)
+                                    new XAttribute(atrPauseType, CTagListElement.PauseTypeList.SHORT)
                                     )),
                             new XElement(elmSentence,
                                 new XAttribute(atrNumber, 4),
@@ -188,20 +188,20 @@ namespace SoundApp.SoundLogic
                                 new XElement(elmMessage,
                                     Template5),
                                 new XElement(elmVtmlTag,
-                                    new XAttribute(atrTag, CTagListElement.VTML_TagSet.Short),
-                                    new XAttribute(atrType, CTagListElement.VTML_TagType.Pause),
+                                    new XAttribute(atrTag, CTagListElement.VTML_TagSet.VTML_PAUSE),
+                                    new XAttribute(atrType, CTagListElement.VTML_TagType.INSERT),
                                     new XAttribute(atrInsertIndex, 75),
                                     new XAttribute(atrValue, TemplatePauseTime),
                                     new XAttribute(atrEndIndex, 75),
-                                    new XAttribute(atrPauseType, CTagListElement.PauseTypeList.Short)
+                                    new XAttribute(atrPauseType, CTagListElement.PauseTypeList.SHORT)
                                     ),
                                 new XElement(elmVtmlTag,
-                                    new XAttribute(atrTag, CTagListElement.VTML_TagSet.Short),
-                                    new XAttribute(atrType, CTagListElement.VTML_TagType.Pause),
+                                    new XAttribute(atrTag, CTagListElement.VTML_TagSet.VTML_PAUSE),
+                                    new XAttribute(atrType, CTagListElement.VTML_TagType.INSERT),
                                     new XAttribute(atrInsertIndex, 89),
                                     new XAttribute(atrValue, TemplatePauseTime),
                                     new XAttribute(atrEndIndex, 89),
-                                    new XAttribute(atrPauseType, CTagListElement.PauseTypeList.Short)
+                                    new XAttribute(atrPauseType, CTagListElement.PauseTypeList.SHORT)
                                     )),
                             new XElement(elmSentence,
                                 new XAttribute(atrNumber, 6),
@@ -214,28 +214,28 @@ namespace SoundApp.SoundLogic
                                 new XElement(elmMessage,
                                     Template7),
                                 new XElement(elmVtmlTag,
-                                    new XAttribute(atrTag, CTagListElement.VTML_TagSet.Short),
-                                    new XAttribute(atrType, CTagListElement.VTML_TagType.Pause),
+                                    new XAttribute(atrTag, CTagListElement.VTML_TagSet.VTML_PAUSE),
+                                    new XAttribute(atrType, CTagListElement.VTML_TagType.INSERT),
                                     new XAttribute(atrInsertIndex, 42),
                                     new XAttribute(atrValue, TemplatePauseTime),
                                     new XAttribute(atrEndIndex, 42),
-                                    new XAttribute(atrPauseType, CTagListElement.PauseTypeList.Short)
+                                    new XAttribute(atrPauseType, CTagListElement.PauseTypeList.SHORT)
                                     ),
                                 new XElement(elmVtmlTag,
-                                    new XAttribute(atrTag, CTagListElement.VTML_TagSet.Short),
-                                    new XAttribute(atrType, CTagListElement.VTML_TagType.Pause),
+                                    new XAttribute(atrTag, CTagListElement.VTML_TagSet.VTML_PAUSE),
+                                    new XAttribute(atrType, CTagListElement.VTML_TagType.INSERT),
                                     new XAttribute(atrInsertIndex, 83),
                                     new XAttribute(atrValue, TemplatePauseTime),
                                     new XAttribute(atrEndIndex, 83),
-                                    new XAttribute(atrPauseType, CTagListElement.PauseTypeList.Short)
+                                    new XAttribute(atrPauseType, CTagListElement.PauseTypeList.SHORT)
                                     ),
                                 new XElement(elmVtmlTag,
-                                    new XAttribute(atrTag, CTagListElement.VTML_TagSet.Short),
-                                    new XAttribute(atrType, CTagListElement.VTML_TagType.Pause),
+                                    new XAttribute(atrTag, CTagListElement.VTML_TagSet.VTML_PAUSE),
+                                    new XAttribute(atrType, CTagListElement.VTML_TagType.INSERT),
                                     new XAttribute(atrInsertIndex, 97),
                                     new XAttribute(atrValue, TemplatePauseTime),
                                     new XAttribute(atrEndIndex, 97),
-                                    new XAttribute(atrPauseType, CTagListElement.PauseTypeList.Short)
+                                    new XAttribute(atrPauseType, CTagListElement.PauseTypeList.SHORT)
                                     )),
                             new XElement(elmSentence,
                                 new XAttribute(atrNumber, 8),
@@ -243,12 +243,12 @@ namespace SoundApp.SoundLogic
                                 new XElement(elmMessage,
                                     Template8),
                                 new XElement(elmVtmlTag,
-                                    new XAttribute(atrTag, CTagListElement.VTML_TagSet.Short),
-                                    new XAttribute(atrType, CTagListElement.VTML_TagType.Pause),
+                                    new XAttribute(atrTag, CTagListElement.VTML_TagSet.VTML_PAUSE),
+                                    new XAttribute(atrType, CTagListElement.VTML_TagType.INSERT),
                                     new XAttribute(atrInsertIndex, 42),
                                     new XAttribute(atrValue, TemplatePauseTime),
                                     new XAttribute(atrEndIndex, 42),
-                                    new XAttribute(atrPauseType, CTagListElement.PauseTypeList.Short)
+                                    new XAttribute(atrPauseType, CTagListElement.PauseTypeList.SHORT)
                                     )),
                             new XElement(elmSentence,
                                 new XAttribute(atrNumber, 9),
@@ -256,28 +256,28 @@ namespace SoundApp.SoundLogic
                                 new XElement(elmMessage,
                                     Template9),
                                 new XElement(elmVtmlTag,
-                                    new XAttribute(atrTag, CTagListElement.VTML_TagSet.Short),
-                                    new XAttribute(atrType, CTagListElement.VTML_TagType.Pause),
+                                    new XAttribute(atrTag, CTagListElement.VTML_TagSet.VTML_PAUSE),
+                                    new XAttribute(atrType, CTagListElement.VTML_TagType.INSERT),
                                     new XAttribute(atrInsertIndex, 42),
                                     new XAttribute(atrValue, TemplatePauseTime),
                                     new XAttribute(atrEndIndex, 42),
-                                    new XAttribute(atrPauseType, CTagListElement.PauseTypeList.Short)
+                                    new XAttribute(atrPauseType, CTagListElement.PauseTypeList.SHORT)
                                     ),
                                 new XElement(elmVtmlTag,
-                                    new XAttribute(atrTag, CTagListElement.VTML_TagSet.Short),
-                                    new XAttribute(atrType, CTagListElement.VTML_TagType.Pause),
+                                    new XAttribute(atrTag, CTagListElement.VTML_TagSet.VTML_PAUSE),
+                                    new XAttribute(atrType, CTagListElement.VTML_TagType.INSERT),
                                     new XAttribute(atrInsertIndex, 81),
                                     new XAttribute(atrValue, TemplatePauseTime),
                                     new XAttribute(atrEndIndex, 81),
-                                    new XAttribute(atrPauseType, CTagListElement.PauseTypeList.Short)
+                                    new XAttribute(atrPauseType, CTagListElement.PauseTypeList.SHORT)
                                     ),
                                 new XElement(elmVtmlTag,
-                                    new XAttribute(atrTag, CTagListElement.VTML_TagSet.Short),
-                                    new XAttribute(atrType, CTagListElement.VTML_TagType.Pause),
+                                    new XAttribute(atrTag, CTagListElement.VTML_TagSet.VTML_PAUSE),
+                                    new XAttribute(atrType, CTagListElement.VTML_TagType.INSERT),
                                     new XAttribute(atrInsertIndex, 95),
                                     new XAttribute(atrValue, TemplatePauseTime),
                                     new XAttribute(atrEndIndex, 95),
-                                    new XAttribute(atrPauseType, CTagListElement.PauseTypeList.Short)
+                                    new XAttribute(atrPauseType, CTagListElement.PauseTypeList.SHORT)
                                     )),
                             new XElement(elmSentence,
                                 new XAttribute(atrNumber,10),
@@ -285,12 +285,12 @@ namespace SoundApp.SoundLogic
                                 new XElement(elmMessage,
                                     Template10),
                                 new XElement(elmVtmlTag,
-                                    new XAttribute(atrTag, CTagListElement.VTML_TagSet.Short),
-                                    new XAttribute(atrType, CTagListElement.VTML_TagType.Pause),
+                                    new XAttribute(atrTag, CTagListElement.VTML_TagSet.VTML_PAUSE),
+                                    new XAttribute(atrType, CTagListElement.VTML_TagType.INSERT),
                                     new XAttribute(atrInsertIndex, 42),
                                     new XAttribute(atrValue, TemplatePauseTime),
                                     new XAttribute(atrEndIndex, 42),
-                                    new XAttribute(atrPauseType, CTagListElement.PauseTypeList.Short)
+                                    new XAttribute(atrPauseType, CTagListElement.PauseTypeList.SHORT)
                                     ))),
                         new XElement(elmUserSentence,
                                 new XAttribute(atrMax, 100))
@@ -375,7 +375,7 @@ namespace SoundApp.SoundLogic
                                         el.Attributes(atrValue).Any() ? int.Parse(el.Attribute(atrValue).Value) : -1,
                                         int.Parse(el.Attribute(atrInsertIndex).Value),
                                         el.Attributes(atrEndIndex).Any() ? int.Parse(el.Attribute(atrEndIndex).Value) : -1,
-                                        el.Attributes(atrPauseType).Any() ? (CTagListElement.PauseTypeList)Enum.Parse(typeof(CTagListElement.PauseTypeList), el.Attribute(atrPauseType).Value) : CTagListElement.PauseTypeList.None
+                                        el.Attributes(atrPauseType).Any() ? (CTagListElement.PauseTypeList)Enum.Parse(typeof(CTagListElement.PauseTypeList), el.Attribute(atrPauseType).Value) : CTagListElement.PauseTypeList.NON
                                         );
                     }
                 }
@@ -459,7 +459,7 @@ namespace SoundApp.SoundLogic
                                         el.Attributes(atrValue).Any() ? int.Parse(el.Attribute(atrValue).Value) : -1,
                                         int.Parse(el.Attribute(atrInsertIndex).Value),
                                         el.Attributes(atrEndIndex).Any() ? int.Parse(el.Attribute(atrEndIndex).Value) : -1,
-                                        el.Attributes(atrPauseType).Any() ? (CTagListElement.PauseTypeList)Enum.Parse(typeof(CTagListElement.PauseTypeList),el.Attribute(atrPauseType).Value) : CTagListElement.PauseTypeList.None
+                                        el.Attributes(atrPauseType).Any() ? (CTagListElement.PauseTypeList)Enum.Parse(typeof(CTagListElement.PauseTypeList),el.Attribute(atrPauseType).Value) : CTagListElement.PauseTypeList.NON
                                         );
                     }
                 }
@@ -536,7 +536,7 @@ namespace SoundApp.SoundLogic
                         vtml_tag.Add(new XAttribute(atrEndIndex, el.EndIndex));
                     }
 
-                    if (el.PauseType != CTagListElement.PauseTypeList.None)
+                    if (el.PauseType != CTagListElement.PauseTypeList.NON)
                     {
                         vtml_tag.Add(new XAttribute(atrPauseType, el.PauseType));
                     }
@@ -605,7 +605,7 @@ namespace SoundApp.SoundLogic
                         vtml_tag.Add(new XAttribute(atrEndIndex, el.EndIndex));
                     }
 
-                    if (el.PauseType != CTagListElement.PauseTypeList.None)
+                    if (el.PauseType != CTagListElement.PauseTypeList.NON)
                     {
                         vtml_tag.Add(new XAttribute(atrPauseType, el.PauseType));
                     }
@@ -740,7 +740,7 @@ namespace SoundApp.SoundLogic
                                         el.Attributes(atrValue).Any() ? int.Parse(el.Attribute(atrValue).Value) : -1,
                                         int.Parse(el.Attribute(atrInsertIndex).Value),
                                         el.Attributes(atrEndIndex).Any() ? int.Parse(el.Attribute(atrEndIndex).Value) : -1,
-                                        el.Attributes(atrPauseType).Any() ? (CTagListElement.PauseTypeList)Enum.Parse(typeof(CTagListElement.PauseTypeList), el.Attribute(atrPauseType).Value) : CTagListElement.PauseTypeList.None
+                                        el.Attributes(atrPauseType).Any() ? (CTagListElement.PauseTypeList)Enum.Parse(typeof(CTagListElement.PauseTypeList), el.Attribute(atrPauseType).Value) : CTagListElement.PauseTypeList.NON
                                         );
                     }
                 }
@@ -797,7 +797,7 @@ namespace SoundApp.SoundLogic
                     vtml_tag.Add(new XAttribute(atrEndIndex, el.EndIndex));
                 }
 
-                if (el.PauseType != CTagListElement.PauseTypeList.None)
+                if (el.PauseType != CTagListElement.PauseTypeList.NON)
                 {
                     vtml_tag.Add(new XAttribute(atrPauseType, el.PauseType));
                 }
