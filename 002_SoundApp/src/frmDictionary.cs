@@ -47,7 +47,7 @@ namespace SoundApp
             DicLogic = new SoundLogic.CDictionaryLogic();
             Player = new AT_1000.SoundLogic.CSoundPlay();
             Player.FormatInfo.FormatId = AT_1000.SoundLogic.CWaveHeader.FormatFlagToFormatId(Format);
-            Player.FormatInfo.ChannelNum = AT_1000.SoundLogic.CWaveHeader.ChannelNum.Mono;
+            Player.FormatInfo.ChannelNum = AT_1000.SoundLogic.CWaveHeader.ChannelNum.MONORAL;
             Player.FormatInfo.Frequency = AT_1000.SoundLogic.CWaveHeader.FormatFlagToFs(Format);
             Player.FormatInfo.BitPerSample = AT_1000.SoundLogic.CWaveHeader.FormatFlagToBPS(Format);
             cmbPart.SelectedIndex = 0;
