@@ -157,7 +157,9 @@ namespace SoundApp
                 case CSoundMenu.SoundFunc.Func_Record:
                     form = new frmRecord();
                     break;
-                // 音声合成（frmVoiceCreate）はビルドに入るまでこの画面に戻る（default）
+                case CSoundMenu.SoundFunc.Func_VoiceCreate:
+                    form = new frmVoiceCreate();
+                    break;
                 case CSoundMenu.SoundFunc.Func_SoundImport:
                     form = new frmSoundImport();
                     break;

@@ -13,6 +13,24 @@ namespace SoundApp.SoundLogic
 		/// of every member after it. Each member is handled by only one overload, except
 		/// VoiceCreate_InputTextSpecialCharError, which both handle with different text.
 		/// </summary>
+		/// <summary>
+		/// ダイアログのアイコン指定（Button と OR してサブコードとして渡す。値はログ・表示のサブコードになる）
+		/// </summary>
+		public enum Icon
+		{
+			Error = (int)MessageBoxIcon.Error,
+			Information = (int)MessageBoxIcon.Information
+		};
+
+		/// <summary>
+		/// ダイアログのボタン指定（Icon と OR してサブコードとして渡す）
+		/// </summary>
+		public enum Button
+		{
+			Button_OK = (int)MessageBoxButtons.OK,
+			Button_YesNo = (int)MessageBoxButtons.YesNo
+		};
+
 		public enum DialogMessage
 		{
 			ChannelSettingReadError = 0,
@@ -181,7 +199,7 @@ namespace SoundApp.SoundLogic
 
 			//合成音が1チャネル当りの録音長を超えた
 			case DialogMessage.VoiceCreate_MaxLengthError:
-				AT_1000.Base.ProgramBase.WriteTextLog(AT_1000.Base.LogType.ProcessError, 512, 0, "1チャネル当りの録音長を超えたため、合成音を作成できませんでした。");
+				AT_1000.Base.ProgramBase.WriteTextLog(AT_1000.Base.LogType.WARNING, 512, 0, "1チャネル当りの録音長を超えたため、合成音を作成できませんでした。");
 				Result = MessageBox.Show("1チャネル当りの録音長を超えたため、合成音を作成できませんでした。",
 										 @"AT-1000データ入力ソフト", MessageBoxButtons.OK,
 										 MessageBoxIcon.Warning,
@@ -190,7 +208,7 @@ namespace SoundApp.SoundLogic
 
 			//発音できない文章
 			case DialogMessage.VoiceCreate_NoVoiceError:
-				AT_1000.Base.ProgramBase.WriteTextLog(AT_1000.Base.LogType.ProcessError, 512, 0, "発音できない文章のため、合成音を作成できませんでした。");
+				AT_1000.Base.ProgramBase.WriteTextLog(AT_1000.Base.LogType.WARNING, 512, 0, "発音できない文章のため、合成音を作成できませんでした。");
 				Result = MessageBox.Show("発音できない文章のため、合成音を作成できませんでした。",
 										 @"AT-1000データ入力ソフト", MessageBoxButtons.OK,
 										 MessageBoxIcon.Warning,
