@@ -494,8 +494,8 @@ namespace AT_1000
 
         /// <summary>
         /// Hidden switch: a 4x4 label with a single-space caption and a 3pt font. Only a
-        /// right-button double-click turns service mode on. It is saved to user settings at once
-        /// and nothing on this form turns it off.
+        /// right-button double-click turns service mode on. It is saved to user settings at once,
+        /// the service menu opens, and nothing on this form turns it off.
         /// </summary>
         private void lblServiceMode_MouseDoubleClick(object sender, MouseEventArgs e)
         {
@@ -508,6 +508,10 @@ namespace AT_1000
                                 "AT-1000データ入力ソフト",
                                 MessageBoxButtons.OK,
                                 MessageBoxIcon.Information); 
+                using (frmServiceMenu ServiceMenu = new frmServiceMenu())
+                {
+                    ServiceMenu.ShowDialog(this);
+                }
             } 
         }
 

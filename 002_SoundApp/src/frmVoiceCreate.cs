@@ -1043,9 +1043,9 @@ namespace SoundApp
 
                 // One confirmation covers all three files; if any of them exists, Yes overwrites
                 // them all.
-                if (File.Exists(path + "\\" + SETTING_FILE_NAME) == true ||
-                    File.Exists(path + "\\" + DICTIONARY_FILE_NAME) == true||
-                    File.Exists(path + "\\" + SENTENCE_FILE_NAME) == true)
+                if (File.Exists(Path.Combine(path, SETTING_FILE_NAME)) == true ||
+                    File.Exists(Path.Combine(path, DICTIONARY_FILE_NAME)) == true||
+                    File.Exists(Path.Combine(path, SENTENCE_FILE_NAME)) == true)
                 {
                     if (CMessageDialog.ShowMessageDialog(CMessageDialog.DialogMessage.VoiceCreate_ExportOverwrite,
                         this.Text, (int)CMessageDialog.Button.Button_YesNo) != DialogResult.Yes)
@@ -1060,17 +1060,17 @@ namespace SoundApp
                 {
                     // The whole application database file is exported under the settings file
                     // name, not just the voice settings.
-                    File.Copy(ProgramBase._DataBaseFilePath, path + "\\" + SETTING_FILE_NAME, true);
+                    File.Copy(ProgramBase._DataBaseFilePath, Path.Combine(path, SETTING_FILE_NAME), true);
                 }
 
                 if (File.Exists(CDefines.DictionaryFile) == true)
                 {
-                    File.Copy(CDefines.DictionaryFile, path + "\\" + DICTIONARY_FILE_NAME, true);
+                    File.Copy(CDefines.DictionaryFile, Path.Combine(path, DICTIONARY_FILE_NAME), true);
                 }
 
                 if (File.Exists(CDefines.SentenceFile) == true)
                 {
-                    File.Copy(CDefines.SentenceFile, path + "\\" + SENTENCE_FILE_NAME, true);
+                    File.Copy(CDefines.SentenceFile, Path.Combine(path, SENTENCE_FILE_NAME), true);
                 }
 
                 CMessageDialog.ShowMessageDialog(CMessageDialog.DialogMessage.VoiceCreate_SettingExport,
@@ -1103,7 +1103,7 @@ namespace SoundApp
 
                 // The settings database is required for import; the dictionary and sentence files
                 // are optional.
-                if (File.Exists(path + "\\" + SETTING_FILE_NAME) == false)
+                if (File.Exists(Path.Combine(path, SETTING_FILE_NAME)) == false)
                 {
                     CMessageDialog.ShowMessageDialog(CMessageDialog.DialogMessage.VoiceCreate_ImportFileNotExist, this.Text, (int)CMessageDialog.Button.Button_OK);
                     return;
@@ -1111,23 +1111,23 @@ namespace SoundApp
 
                 // Settings are applied first. If they fail, the dictionary and sentence files are
                 // left as they were.
-                if (SettingCopy(path + "\\" + SETTING_FILE_NAME) == false)
+                if (SettingCopy(Path.Combine(path, SETTING_FILE_NAME)) == false)
                 {
                     return;
                 }
 
                 // 辞書設定ファイル存在チェック
-                if (File.Exists(path + "\\" + DICTIONARY_FILE_NAME) == true)
+                if (File.Exists(Path.Combine(path, DICTIONARY_FILE_NAME)) == true)
                 {
                     // The copied dictionary takes effect only after the unload and reload below.
                     // Until then the engine still uses the old dictionary.
-                    File.Copy(path + "\\" + DICTIONARY_FILE_NAME, CDefines.DictionaryFile, true);
+                    File.Copy(Path.Combine(path, DICTIONARY_FILE_NAME), CDefines.DictionaryFile, true);
                 }
 
                 // 文章一覧設定ファイル存在チェック
-                if (File.Exists(path + "\\" + SENTENCE_FILE_NAME) == true)
+                if (File.Exists(Path.Combine(path, SENTENCE_FILE_NAME)) == true)
                 {
-                    File.Copy(path + "\\" + SENTENCE_FILE_NAME, CDefines.SentenceFile, true);
+                    File.Copy(Path.Combine(path, SENTENCE_FILE_NAME), CDefines.SentenceFile, true);
                 }
 
                 // 登録されている辞書情報を削除

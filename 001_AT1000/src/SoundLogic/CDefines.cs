@@ -126,17 +126,17 @@ namespace AT_1000.SoundLogic
 		/// The file name constant is used here before it is declared, which is allowed because it
 		/// is const and resolved at compile time.
 		/// </summary>
-		public static string TempVoiceFile = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + string.Format("\\{0}\\{1}\\{2}\\{3}\\{4}", "FENTEBEX", "AT-1000PC", "Reg", SoundDirectoryName, TempVoiceFilename); //作業用ＨＶＴファイル
-		public static string TempRecordFile = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + string.Format("\\{0}\\{1}\\{2}\\{3}\\{4}", "FENTEBEX", "AT-1000PC", "Reg", SoundDirectoryName, TempRecordFilename); // 作業用検聞ＤＡＴファイル
+		public static string TempVoiceFile = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "FENTEBEX", "AT-1000PC", "Reg", SoundDirectoryName, TempVoiceFilename); //作業用ＨＶＴファイル
+		public static string TempRecordFile = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "FENTEBEX", "AT-1000PC", "Reg", SoundDirectoryName, TempRecordFilename); // 作業用検聞ＤＡＴファイル
 		public const string TempVoiceFilename = "temp.hvt";             // 作業用ＨＶＴファイル名
 		public const string TempRecordFilename = "temp.dat";             // 検聴収録録音ＤＡＴファイル名
 
 		// テキスト入力系
 		public const int DictionaryIndex = 1; // 辞書１を指定
 		public const string DictionaryFilename = "VoiceCreateDic.csv";
-		public static string DictionaryFile = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + string.Format("\\{0}\\{1}\\{2}\\{3}", "FENTEBEX", "AT-1000PC", "Reg", DictionaryFilename);
+		public static string DictionaryFile = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "FENTEBEX", "AT-1000PC", "Reg", DictionaryFilename);
 		public const string SentenceFilename = "VoiceSentence.xml";
-		public static string SentenceFile = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + string.Format("\\{0}\\{1}\\{2}\\{3}", "FENTEBEX", "AT-1000PC", "Reg", SentenceFilename);
+		public static string SentenceFile = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "FENTEBEX", "AT-1000PC", "Reg", SentenceFilename);
 
 		// データベースファイル名
 		public const string SaveDatabaseFilename = "at-1000_voice.db";     // 音声ＤＢファイル名
