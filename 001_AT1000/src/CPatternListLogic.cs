@@ -73,6 +73,22 @@ namespace AT_1000
             });
         }
 
+        /// <summary>
+        /// パターン名とステップを登録します。ステップは全て置き換え、ステップ有無フラグと
+        /// メッセージの使用フラグも付け直します。
+        /// </summary>
+        public void RegistPattern(int groupId, int patternNo, string patternName, List<T_DAYSTEP> stepList)
+        {
+            this.DbWriteMethodTryCatch(this.DbAccessor, () =>
+            {
+                this.UpdateDayPattern(groupId, patternNo, patternName);
+                // Steps are written before the flag so that UpdateDayStep sets it from the new
+                // steps, and messages are updated last from every group's steps.
+                this.UpdateDayStep(groupId, patternNo, stepList);
+                this.UpdateMassage();
+            });
+        }
+
         public void DeletePattern(int groupId, int patternNo)
         {
             this.DbWriteMethodTryCatch(this.DbAccessor, () =>
@@ -141,6 +157,7 @@ namespace AT_1000
                 // The flag is derived from the destination's steps as copied, so CopyDayStep must
                 // run first or the flag would reflect the old contents.
                 dbaP.UpdateStepFlag(groupId, patternNo, targetStepInfoList);
+                dbaP.UpdatePatternName(groupId, patternNo, patternName);
             });
         }
 
@@ -154,6 +171,23 @@ namespace AT_1000
 
                 // 制御権移行まで（点灯禁止）に有効にならないよう0を設定
                 dba.InsertStep(groupId, patternNo, 0, 0, 0);
+            });
+        }
+
+        private void UpdateDayStep(int groupId, int patternNo, List<T_DAYSTEP> stepList)
+        {
+            this.MethodTryCatch(() =>
+            {
+                CDbTable_DayPattern dbaP = new CDbTable_DayPattern(this.DbAccessor.Conn);
+                CDbTable_DayStep dbaS = new CDbTable_DayStep(this.DbAccessor.Conn);
+
+                dbaS.RemoveStep(groupId, patternNo);
+                foreach (T_DAYSTEP step in stepList)
+                {
+                    dbaS.InsertStep(groupId, patternNo, step.StartHour, step.StartMinute, step.MessageChannel);
+                }
+
+                dbaP.UpdateStepFlag(groupId, patternNo, dbaS.GetDayStepInfo(groupId, patternNo));
             });
         }
 
