@@ -61,15 +61,17 @@ namespace AT_1000.Base
                 ProgramBase.WriteTextLog(LogType.WARNING, ProgramBase.LOG_CODE_WARNING, ProgramBase.DEBUG_LEVEL0, db.ErrorMessage);
                 return;
             }
-            db.StartTransaction();
+            // The connection's own transaction, not a BEGIN statement: the DataContexts inside
+            // the action begin theirs on the same connection, which nests in this one.
+            System.Data.SQLite.SQLiteTransaction transaction = db.Conn.BeginTransaction();
             try
             {
                 action();
-                db.Commit();
+                transaction.Commit();
             }
             catch (Exception ex)
             {
-                db.Rollback();
+                transaction.Rollback();
                 ProgramBase.WriteTextLog(LogType.WARNING, ProgramBase.LOG_CODE_WARNING, ProgramBase.DEBUG_LEVEL0, ex.Message);
             }
             db.Close(true);
