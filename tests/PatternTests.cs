@@ -69,7 +69,9 @@ namespace Tests
 
                 var messages = new List<T_MESSAGE>();
                 Assert.True(new CDbTable_Message().ReadMessageTbl(ref messages, false));
-                Assert.Equal(new[] { 2 }, messages.Where(x => x.UseFlag == 1).Select(x => x.MessageId).ToArray());
+                // ステップで使うメッセージ2は使用中、使わないメッセージ1は未使用
+                Assert.Equal(1, messages.Single(x => x.MessageId == 2).UseFlag);
+                Assert.Equal(0, messages.Single(x => x.MessageId == 1).UseFlag);
             }
         }
     }
