@@ -116,19 +116,6 @@ namespace SoundApp
                 e.Cancel = true;
                 return;
             }
-            // データ数調整
-            if (OutputLength % 8000 != 0)
-            {
-                FileWriter.Write(output_data, 0, OutputLength % 8000);
-                // 8000バイトに満たないのでPCPくずし付加
-                if (OutputLength < 8000)
-                {
-                    byte[] PCPBase = CCommonLogic.NonSoundAlignment((uint)OutputLength, ConvertFormat.FormatId, ConvertFormat.ChannelNum,
-                                                                                        ConvertFormat.Frequency, ConvertFormat.BitPerSample);
-                    FileWriter.Write(PCPBase, 0, PCPBase.Length);
-                    OutputLength += PCPBase.Length;
-                }
-            }
         }
 
         private void bgwConvert_ProgressChanged(object sender, System.ComponentModel.ProgressChangedEventArgs e)
