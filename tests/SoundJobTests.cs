@@ -103,6 +103,35 @@ namespace Tests
         }
 
         [Fact]
+        public void Record_OnChannelUsedBySchedule_AsksOnlyWhenStartedBySchedule()
+        {
+            var logic = new CChannelLogic();
+            Assert.True(logic.ReadChannel(ActionMode.AT_Basic));
+            logic.MesTbl.First(x => x.MessageChannelId == 1).UseFlag = 1;
+            Assert.True(logic.WriteChannel());
+
+            using (var form = new frmRecord())
+            {
+                form.Show();
+                var record = Get<Button>(form, "btnRecord");
+                var recorder = Get<AT_1000.SoundLogic.CSoundRecord>(form, "Recorder");
+
+                // スケジュールから起動（引数2が "1"）：使用中の確認で「いいえ」なら録音しない
+                Program._UseSchedule = true;
+                var seen = Modal.Answer(() => record.PerformClick(), Modal.With(DialogResult.No));
+                Assert.Contains(seen, x => x.Contains("スケジュールで使用されています"));
+                Assert.False(recorder.Recording);
+
+                // 手動起動：確認なしで録音を始める
+                Program._UseSchedule = false;
+                seen = Modal.Answer(() => record.PerformClick(), Modal.With(DialogResult.No));
+                Assert.Empty(seen);
+                Assert.True(recorder.Recording);
+                recorder.Stop(null, 0);
+            }
+        }
+
+        [Fact]
         public void Import_Pcm44kWav_ConvertsToULaw8kAndPlays()
         {
             string wav = WriteWav(44100, 2.5);
