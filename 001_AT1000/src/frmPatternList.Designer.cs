@@ -29,6 +29,7 @@ namespace AT_1000
         {
             this.components = new System.ComponentModel.Container();
             this.btnPatternListTab = new System.Windows.Forms.Button();
+            this.btnScheduleEditTab = new System.Windows.Forms.Button();
             this.lblGroupName = new System.Windows.Forms.Label();
             this.gpbPatternList = new System.Windows.Forms.GroupBox();
             this.dgvPattern = new System.Windows.Forms.DataGridView();
@@ -82,11 +83,29 @@ namespace AT_1000
             this.btnPatternListTab.TabStop = false;
             this.btnPatternListTab.UseVisualStyleBackColor = false;
             // 
+            // btnScheduleEditTab
+            // 
+            this.btnScheduleEditTab.BackColor = System.Drawing.SystemColors.Control;
+            this.btnScheduleEditTab.BackgroundImage = global::AT_1000.Properties.Resources.AT1000上部タブ_日課パターン設定2;
+            this.btnScheduleEditTab.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
+            this.btnScheduleEditTab.FlatAppearance.BorderColor = System.Drawing.SystemColors.Control;
+            this.btnScheduleEditTab.FlatAppearance.BorderSize = 0;
+            this.btnScheduleEditTab.FlatAppearance.MouseDownBackColor = System.Drawing.SystemColors.Control;
+            this.btnScheduleEditTab.FlatAppearance.MouseOverBackColor = System.Drawing.SystemColors.Control;
+            this.btnScheduleEditTab.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btnScheduleEditTab.Location = new System.Drawing.Point(190, 8);
+            this.btnScheduleEditTab.Name = "btnScheduleEditTab";
+            this.btnScheduleEditTab.Size = new System.Drawing.Size(150, 35);
+            this.btnScheduleEditTab.TabIndex = 0;
+            this.btnScheduleEditTab.TabStop = false;
+            this.btnScheduleEditTab.UseVisualStyleBackColor = false;
+            this.btnScheduleEditTab.Click += new System.EventHandler(this.btnScheduleEditTab_Click);
+            // 
             // lblGroupName
             // 
             this.lblGroupName.AutoSize = true;
             this.lblGroupName.BackColor = System.Drawing.Color.Transparent;
-            this.lblGroupName.Location = new System.Drawing.Point(200, 20);
+            this.lblGroupName.Location = new System.Drawing.Point(360, 20);
             this.lblGroupName.Name = "lblGroupName";
             this.lblGroupName.Size = new System.Drawing.Size(0, 12);
             this.lblGroupName.TabIndex = 1;
@@ -404,6 +423,7 @@ namespace AT_1000
             this.BackgroundImage = global::AT_1000.Properties.Resources.AT1000最上部帯;
             this.ClientSize = new System.Drawing.Size(770, 648);
             this.Controls.Add(this.btnPatternListTab);
+            this.Controls.Add(this.btnScheduleEditTab);
             this.Controls.Add(this.lblGroupName);
             this.Controls.Add(this.gpbPatternList);
             this.Controls.Add(this.gpbPattern);
@@ -440,6 +460,7 @@ namespace AT_1000
         #endregion
 
         private System.Windows.Forms.Button btnPatternListTab;
+        private System.Windows.Forms.Button btnScheduleEditTab;
         private System.Windows.Forms.Label lblGroupName;
         private System.Windows.Forms.GroupBox gpbPatternList;
         private System.Windows.Forms.DataGridView dgvPattern;

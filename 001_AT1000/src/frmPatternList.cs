@@ -134,6 +134,7 @@ namespace AT_1000
                 if (CMessageDlg.ShowMessageDialog(this, CMessageDlg.MessageNo.NO23, 0) != DialogResult.Yes)
                 {
                     e.Cancel = true;
+                    NextForm = TabForm.NONE;
                 }
             }
         }
@@ -448,6 +449,15 @@ namespace AT_1000
 
             this.ReadPattern();
             this.DispPattern(destination);
+        }
+
+        /// <summary>
+        /// スケジュールタブ：スケジュール画面へ切り替える
+        /// </summary>
+        private void btnScheduleEditTab_Click(object sender, EventArgs e)
+        {
+            NextForm = TabForm.SCHEDULE_EDIT;
+            Close();
         }
 
         /// <summary>
