@@ -39,6 +39,9 @@ namespace SoundApp
         /// </summary>
         private void frmMessageEdit_Shown(object sender, EventArgs e)
         {
+            // 最初の表示時のみ（Mono は再表示のたびに Shown を出すため、録音再生画面を閉じても再び開いてしまう）
+            this.Shown -= frmMessageEdit_Shown;
+
             // ワンボタンモード（NewSet 0）は録音再生画面から始める
             if (!Program._NewSet)
             {
