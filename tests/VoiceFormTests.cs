@@ -97,53 +97,64 @@ namespace Tests
                 Assert.False(Get<Button>(form, "btnDictionary").Enabled);
                 Assert.False(Get<Button>(form, "btnChannelSave").Enabled);
 
-                var vc = Get<CVoiceCreateLogic>(form, "VCLogic");
                 TextBox txt = Get<TextBox>(Get<CTextBoxForHoyaCmp>(form, "tbhSpeechText"), "txtSpeech");
+                try
+                {
+                    var vc = Get<CVoiceCreateLogic>(form, "VCLogic");
 
-                // 入力チェック：記号・半角文字・文字数の上限（25文字×100行）
-                var seen = Modal.Answer(() => { Type(txt, '&'); Type(txt, 'a'); }, Modal.With(DialogResult.OK), Modal.With(DialogResult.OK));
-                Assert.Contains("「&」は文章の入力には使用できません。", seen[0]);
-                Assert.Contains("使用できる文字は、全角文字のみです。", seen[1]);
-                txt.Text = new string('あ', 2500);
-                seen = Modal.Answer(() => Type(txt, 'い'), Modal.With(DialogResult.OK));
-                Assert.Single(seen);
-                Assert.Equal(2500, txt.TextLength);
+                    // 入力チェック：記号・半角文字・文字数の上限（25文字×100行）
+                    var seen = Modal.Answer(() => { Type(txt, '&'); Type(txt, 'a'); }, Modal.With(DialogResult.OK), Modal.With(DialogResult.OK));
+                    Assert.Contains("「&」は文章の入力には使用できません。", seen[0]);
+                    Assert.Contains("使用できる文字は、全角文字のみです。", seen[1]);
+                    txt.Text = new string('あ', 2500);
+                    seen = Modal.Answer(() => Type(txt, 'い'), Modal.With(DialogResult.OK));
+                    Assert.Single(seen);
+                    Assert.Equal(2500, txt.TextLength);
 
-                // 文章を入力し、「んに」にアクセント「強い」、「ち」の前にポーズ「大」（設定の PouseLong = 800）
-                txt.Text = "";
-                txt.Text = "こんにちは";
-                txt.Select(1, 2);
-                Get<ComboBox>(form, "cmbAccent").SelectedIndex = 0;
-                txt.Select(3, 0);
-                Get<ComboBox>(form, "cmbPause").SelectedIndex = 0;
+                    // 文章を入力し、「んに」にアクセント「強い」、「ち」の前にポーズ「大」（設定の PouseLong = 800）
+                    txt.Text = "";
+                    txt.Text = "こんにちは";
+                    txt.Select(1, 2);
+                    Get<ComboBox>(form, "cmbAccent").SelectedIndex = 0;
+                    txt.Select(3, 0);
+                    Get<ComboBox>(form, "cmbPause").SelectedIndex = 0;
 
-                // 「んに」をコピーして末尾に貼り付け：タグも付いてくる
-                txt.Select(1, 2);
-                Clipboard.SetText(txt.SelectedText);
-                Key(txt, Keys.Control | Keys.C);
-                txt.Select(5, 0);
-                Key(txt, Keys.Control | Keys.V);
-                Assert.Equal("こんにちはんに", txt.Text);
-                string tagged = vc.InsertTag(txt.Text);
-                Assert.Equal("こ<vtml_accent level=\"8\">んに<vtml_pause time=\"800\"/></vtml_accent>ちは<vtml_accent level=\"8\">んに</vtml_accent>", tagged);
+                    // 「んに」をコピーして末尾に貼り付け：タグも付いてくる
+                    txt.Select(1, 2);
+                    Clipboard.SetText(txt.SelectedText);
+                    Key(txt, Keys.Control | Keys.C);
+                    txt.Select(5, 0);
+                    Key(txt, Keys.Control | Keys.V);
+                    Assert.Equal("こんにちはんに", txt.Text);
+                    string tagged = vc.InsertTag(txt.Text);
+                    Assert.Equal("こ<vtml_accent level=\"8\">んに</vtml_accent><vtml_pause time=\"800\"/>ちは<vtml_accent level=\"8\">んに</vtml_accent>", tagged);
 
-                // 文章保存：タイトル入力 → 保存（文章ファイルは初回にテンプレート付きで作られる）
-                seen = Modal.Answer(() => Get<Button>(form, "btnSaveSentence").PerformClick(),
-                    f => { Get<TextBox>(f, "textTitle").Text = "挨拶"; Get<Button>(f, "btnSave").PerformClick(); return DialogResult.OK; },
-                    Modal.With(DialogResult.OK));
-                Assert.Contains("文章を保存しました。", seen[1]);
+                    // 文章保存：タイトル入力 → 保存（文章ファイルは初回にテンプレート付きで作られる）
+                    seen = Modal.Answer(() => Get<Button>(form, "btnSaveSentence").PerformClick(),
+                        f => { Get<TextBox>(f, "textTitle").Text = "挨拶"; Get<Button>(f, "btnSave").PerformClick(); return DialogResult.OK; },
+                        Modal.With(DialogResult.OK));
+                    Assert.Contains("文章を保存しました。", seen[1]);
 
-                // 文章一覧から選ぶと、文章とタグが戻る
-                txt.Text = "";
-                seen = Modal.Answer(() => Get<Button>(form, "btnReadSentence").PerformClick(),
-                    f => { Get<ListBox>(f, "lstSentence").SelectedIndex = 0; Get<Button>(f, "btnSelect").PerformClick(); return DialogResult.OK; });
-                Assert.Contains("挨拶", seen[0]);
-                Assert.Equal("こんにちはんに", txt.Text);
-                Assert.Equal(tagged, vc.InsertTag(txt.Text));
+                    // 文章一覧から選ぶと、文章とタグが戻る
+                    txt.Text = "";
+                    string title = null;
+                    Modal.Answer(() => Get<Button>(form, "btnReadSentence").PerformClick(),
+                        f => { ListBox l = Get<ListBox>(f, "lstSentence"); title = l.Items[0].ToString(); l.SelectedIndex = 0; Get<Button>(f, "btnSelect").PerformClick(); return DialogResult.OK; });
+                    Assert.Equal("  1 挨拶", title);
+                    Assert.Equal("こんにちはんに", txt.Text);
+                    Assert.Equal(tagged, vc.InsertTag(txt.Text));
 
-                // テンプレートも同じファイルにある
-                seen = Modal.Answer(() => Get<Button>(form, "btnReadTemplate").PerformClick(), Modal.With(DialogResult.Cancel));
-                Assert.Contains("応答メッセージ", seen[0]);
+                    // テンプレートも同じファイルにある
+                    int templates = 0;
+                    Modal.Answer(() => Get<Button>(form, "btnReadTemplate").PerformClick(),
+                        f => { templates = Get<ListBox>(f, "lstSentence").Items.Count; return DialogResult.Cancel; });
+                    Assert.Equal(CDefines.TemplateSentenceNum, templates);
+                }
+                finally
+                {
+                    // 割付けていない文章は閉じる時に破棄の確認が出るので消しておく
+                    txt.Text = "";
+                }
             }
         }
 
