@@ -15,6 +15,7 @@ namespace AT_1000
     {
         #region クラス外定義
         private static System.Threading.Mutex _mutex;
+        private static System.IO.FileStream _lockFile;
         static System.Timers.Timer _Timer = new System.Timers.Timer();
         static bool _MagStart = false;
         #endregion
@@ -50,7 +51,8 @@ namespace AT_1000
 
             // A zero timeout polls without blocking. False means another instance owns the mutex,
             // so this one exits. _mutex is static and so stays referenced for the whole run.
-            if (_mutex.WaitOne(0, false) == false)
+            // Under Mono a named mutex is local to its process, so the lock file refuses there.
+            if (_mutex.WaitOne(0, false) == false || LockInstance() == false)
             {
                 AT_1000.Base.ProgramBase.WriteTextLog(AT_1000.Base.LogType.WARNING, AT_1000.Base.LogClassification.SELECT, 0, "既に起動しています。", 0);
                 System.Windows.Forms.MessageBox.Show("既に起動しています。", "AT-1000データ入力ソフト", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
@@ -214,6 +216,30 @@ namespace AT_1000
             _Timer.Stop();
             _Timer.Dispose();
         }
+        #endregion
+
+        #region 二重起動防止
+
+        /// <summary>
+        /// 概要： データフォルダのロックファイルをロックします
+        /// </summary>
+        /// <returns>true:ロック取得 false:他のインスタンスがロック中</returns>
+        private static bool LockInstance()
+        {
+            string dir = System.IO.Path.GetDirectoryName(AT_1000.Base.ProgramBase._RegPath);
+            System.IO.Directory.CreateDirectory(dir);
+            _lockFile = new System.IO.FileStream(System.IO.Path.Combine(dir, "AT_1000.lock"), System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.ReadWrite, System.IO.FileShare.ReadWrite);
+            try
+            {
+                _lockFile.Lock(0, 1);
+                return true;
+            }
+            catch (System.IO.IOException)
+            {
+                return false;
+            }
+        }
+
         #endregion
     }
 }
