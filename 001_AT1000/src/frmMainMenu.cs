@@ -251,7 +251,7 @@ namespace AT_1000
                 }
 
                 //Exportファイル削除パス
-                string exportFileDeletePath = string.Format("{0}\\{1}", ProgramBase._RegPath, "OGM");
+                string exportFileDeletePath = System.IO.Path.Combine(ProgramBase._RegPath, "OGM");
 
                 //MESSAGEテーブルを読出しファイル削除するため
                 MessageDB.ReadMessageTbl(ref MessList, false);
@@ -278,11 +278,11 @@ namespace AT_1000
                 }
 
                 //--「at-1000.db」をコピーする。
-                if (FileSystem.FileExists(string.Format("{0}\\{1}", fileDirPath, "at-1000.db")))
+                if (FileSystem.FileExists(System.IO.Path.Combine(fileDirPath, "at-1000.db")))
                 {
                     // From this point the live database is the loaded file. Every later early
                     // return leaves that file in place, with the temp copy as the only backup.
-                    FileSystem.CopyFile(string.Format("{0}\\{1}", fileDirPath, "at-1000.db"),
+                    FileSystem.CopyFile(System.IO.Path.Combine(fileDirPath, "at-1000.db"),
                                         ProgramBase._DataBaseFilePath,
                                         true);
                 }
@@ -356,12 +356,12 @@ namespace AT_1000
                 }
 
                 //--新しく下りてきたデータ + 元々SDにはないデータを残すために片方のみコピーする
-                if(FileSystem.DirectoryExists(string.Format("{0}\\{1}", fileDirPath, "OGM")))
+                if(FileSystem.DirectoryExists(System.IO.Path.Combine(fileDirPath, "OGM")))
                 {
                     clsDataAccess.DeleteExportFile(MessList, exportFileDeletePath, false, false, false, true);
                     clsDataAccess.DeleteFileSave(exportFileDeletePath);
 
-                    FileSystem.CopyDirectory(string.Format("{0}\\{1}", fileDirPath, "OGM"), exportFileDeletePath, true);
+                    FileSystem.CopyDirectory(System.IO.Path.Combine(fileDirPath, "OGM"), exportFileDeletePath, true);
                 }
 
                 //--読み込んだフォルダのパスを保存する

@@ -101,10 +101,10 @@ namespace AT_1000
             }
             // GetVersionInfo throws FileNotFoundException if SoundApp.exe or vt_jpn.dll is missing
             // from the startup folder.
-            fileVersionInfo = System.Diagnostics.FileVersionInfo.GetVersionInfo(string.Format("{0}\\{1}", System.Windows.Forms.Application.StartupPath, "SoundApp.exe"));
+            fileVersionInfo = System.Diagnostics.FileVersionInfo.GetVersionInfo(System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "SoundApp.exe"));
             this.lblSoundEdit.Text = string.Format("Ver.{0}", fileVersionInfo.ProductVersion);
 
-            fileVersionInfo = System.Diagnostics.FileVersionInfo.GetVersionInfo(string.Format("{0}\\{1}", System.Windows.Forms.Application.StartupPath, "vt_jpn.dll"));
+            fileVersionInfo = System.Diagnostics.FileVersionInfo.GetVersionInfo(System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "vt_jpn.dll"));
             this.lblSynthesis.Text = string.Format("Ver.{0}", fileVersionInfo.ProductVersion);
         }
 
