@@ -92,5 +92,21 @@ namespace Tests
             Assert.InRange(peak(1000), 0.4, 0.6);
             Assert.InRange(peak(6000), 0.0, 0.05);
         }
+
+        [Fact]
+        public void CommonLogic_ULawConversion_AndSilencePadding()
+        {
+            // G.711 μ-law: 無音は0xFF、正の最大は0x80、負の最大は0x00
+            Assert.Equal(0xFF, CCommonLogic.PCMToULaw(0));
+            Assert.Equal(0x80, CCommonLogic.PCMToULaw(short.MaxValue));
+            Assert.Equal(0x00, CCommonLogic.PCMToULaw(short.MinValue));
+            Assert.Equal(-16384, CCommonLogic.DoubleToPCM(CCommonLogic.PCMToDouble(BitConverter.GetBytes((short)-16384), 0)));
+
+            // 8000バイトに満たない音声は無音で埋める（μ-lawは0xFF）
+            byte[] pad = CCommonLogic.NonSoundAlignment(3000, CWaveHeader.FormatId.MU_LAW, CWaveHeader.ChannelNum.MONORAL, CWaveHeader.Frequency.F8, CWaveHeader.BitPerSample.B8);
+            Assert.Equal(5000, pad.Length);
+            Assert.All(pad, b => Assert.Equal(0xFF, b));
+            Assert.Empty(CCommonLogic.NonSoundAlignment(9000, CWaveHeader.FormatId.MU_LAW, CWaveHeader.ChannelNum.MONORAL, CWaveHeader.Frequency.F8, CWaveHeader.BitPerSample.B8));
+        }
     }
 }
