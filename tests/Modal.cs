@@ -20,11 +20,12 @@ namespace Tests
             var seen = new List<string>();
             var queue = new Queue<Func<Form, DialogResult>>(answers);
             var before = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            Exception error = null;
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
                 Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Modal && x.Visible && !before.Contains(x));
-                if (f == null || queue.Count == 0)
+                if (f == null)
                 {
                     return;
                 }
@@ -33,7 +34,20 @@ namespace Tests
                 var body = f.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
                             .Where(x => x.FieldType == typeof(string)).Select(x => (string)x.GetValue(f));
                 seen.Add(f.Text + ":" + string.Join(" ", AllText(f).Concat(body.Where(x => x != null))));
-                f.DialogResult = queue.Dequeue()(f);
+                // 想定外の画面や答えの失敗は画面を閉じてテストの失敗にする（開いたまま止まらないように）
+                try
+                {
+                    if (queue.Count == 0)
+                    {
+                        throw new InvalidOperationException("想定外の画面: " + seen.Last());
+                    }
+                    f.DialogResult = queue.Dequeue()(f);
+                }
+                catch (Exception ex)
+                {
+                    error = error ?? ex;
+                    f.DialogResult = DialogResult.Cancel;
+                }
             };
             timer.Start();
             try
@@ -44,6 +58,10 @@ namespace Tests
             {
                 timer.Stop();
                 timer.Dispose();
+            }
+            if (error != null)
+            {
+                throw new InvalidOperationException(string.Join(" / ", seen), error);
             }
             return seen;
         }

@@ -141,6 +141,8 @@ namespace Tests
                 Select(form.dgvChannel, 1);
                 int ch = form.SelectedChannelId;
 
+                // 既定の開始フォルダ（デスクトップ）が無い環境でも確認画面を出さないよう、開始フォルダを指定
+                Get<OpenFileDialog>(form, "ofdFile").InitialDirectory = Path.GetDirectoryName(wav);
                 Modal.Answer(() => Get<Button>(form, "btnOpen").PerformClick(), PickFile(wav));
                 Assert.True(Get<Button>(form, "btnChannelSave").Enabled);
 
@@ -181,6 +183,8 @@ namespace Tests
             {
                 form.Show();
 
+                // 既定の開始フォルダ（デスクトップ）が無い環境でも確認画面を出さないよう、開始フォルダを指定
+                Get<OpenFileDialog>(form, "ofdFile").InitialDirectory = Path.GetDirectoryName(wav);
                 var seen = Modal.Answer(() => Get<Button>(form, "btnOpen").PerformClick(), PickFile(wav), Modal.With(DialogResult.OK));
 
                 Assert.Contains(seen, x => x.Contains("ファイル形式が違う"));
