@@ -23,6 +23,9 @@ namespace Tests
 
         public void Dispose()
         {
+            // 未破棄の SQLite の文はファイナライザで閉じられる。ファイルを消す前、次のテストが DB を使う前に済ませる
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
             try { Directory.Delete(Dir, true); } catch (IOException) { }
         }
     }
