@@ -19,6 +19,16 @@ namespace AT_1000.Base
         /// <param name="action">処理</param>
         public void MethodTryCatch(Action action)
         {
+            MethodTryCatch(this.GetType().Name, action);
+        }
+
+        /// <summary>
+        /// 処理を実行し、例外は name のエラーログに出力します（ユーザーコントロールの基底クラスも使います）。
+        /// </summary>
+        /// <param name="name">ログに出すクラス名</param>
+        /// <param name="action">処理</param>
+        public static void MethodTryCatch(string name, Action action)
+        {
             try
             {
                 action();
@@ -27,7 +37,7 @@ namespace AT_1000.Base
             {
                 if (Utility.IsOutputErrorLog())
                 {
-                    Utility.WriteTraceLog(this.GetType().Name, ex);
+                    Utility.WriteTraceLog(name, ex);
                 }
                 ProgramBase.WriteTextLog(LogType.WARNING, ProgramBase.LOG_CODE_WARNING, ProgramBase.DEBUG_LEVEL0, ex.Message);
             }

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using AT_1000.Share;
 
 namespace AT_1000.Base
 {
@@ -14,18 +13,7 @@ namespace AT_1000.Base
         /// </summary>
         public void MethodTryCatch(Action action)
         {
-            try
-            {
-                action();
-            }
-            catch (Exception ex)
-            {
-                if (Utility.IsOutputErrorLog())
-                {
-                    Utility.WriteTraceLog(this.GetType().Name, ex);
-                }
-                ProgramBase.WriteTextLog(LogType.WARNING, ProgramBase.LOG_CODE_WARNING, ProgramBase.DEBUG_LEVEL0, ex.Message);
-            }
+            clsBase.MethodTryCatch(this.GetType().Name, action);
         }
 
         /// <summary>
