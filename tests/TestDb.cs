@@ -11,14 +11,15 @@ namespace Tests
     {
         public readonly string Dir = Path.Combine(Path.GetTempPath(), "at1000test_" + Guid.NewGuid().ToString("N"));
 
-        public TestDb()
+        /// <param name="temp">一時データベースも作る（初回起動の後のようにないときは false）</param>
+        public TestDb(bool temp = true)
         {
             Directory.CreateDirectory(Dir);
             string bundled = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "at-1000.db");
             ProgramBase._DataBaseFilePath = Path.Combine(Dir, "at-1000.db");
             ProgramBase._DataBaseTempFilePath = Path.Combine(Dir, "temp.db");
             File.Copy(bundled, ProgramBase._DataBaseFilePath);
-            File.Copy(bundled, ProgramBase._DataBaseTempFilePath);
+            if (temp) File.Copy(bundled, ProgramBase._DataBaseTempFilePath);
         }
 
         public void Dispose()

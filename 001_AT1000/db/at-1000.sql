@@ -84,6 +84,9 @@ INSERT INTO "t_Daypattern" VALUES (1, 18, '', '', 0, 0);
 INSERT INTO "t_Daypattern" VALUES (1, 19, '', '', 0, 0);
 INSERT INTO "t_Daypattern" VALUES (1, 20, '', '', 0, 0);
 
+-- 年月日スケジュール（ProgramBase.DEFAULT_CALENDAR_*）
+INSERT INTO "t_Calendar" VALUES (1, 2018, 1, 1, 1, 1, 0, 1, 0, 0, '');
+
 -- 祝日（種別1: 標準。日付 41〜87 は第n曜日 (n+3)*10+曜日、0 は春分・秋分の日）
 INSERT INTO "T_Holiday" VALUES (1, 1, 1, '元日', 0, 0, 0);
 INSERT INTO "T_Holiday" VALUES (1, 1, 51, '成人の日', 0, 0, 0);

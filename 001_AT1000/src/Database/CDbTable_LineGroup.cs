@@ -70,28 +70,29 @@ namespace AT_1000.Database
         }
 
         /// <summary>
-        /// 回線表の書込み（全行置換え）。WithGroupのときはグループ表も行の内容で置き換えます。
+        /// 回線表の書込み。AllDeleteのときは全行を置き換え、以外は回線番号ごとに置き換えます。
+        /// WithGroupのときはグループ表も行の内容で置き換えます。
         /// </summary>
-        public bool WriteLineGrpTbl(List<T_LINEGROUP> LineGrpTbl, bool TempConnect, bool WithGroup)
+        public bool WriteLineGrpTbl(List<T_LINEGROUP> LineGrpTbl, bool AllDelete, bool WithGroup)
         {
             if (WithGroup && !WriteTbl(LineGrpTbl.GroupBy(x => x.GroupId).Select(x => new T_GROUP
             {
                 GroupId = x.Key,
                 GroupName = x.First().GroupName,
                 MessageChannelId = x.First().MessageChannelId
-            }).ToList(), TempConnect))
+            }).ToList(), false))
             {
                 return false;
             }
 
             CSqLite Db = new CSqLite();
-            if (!Db.Open(TempConnect))
+            if (!Db.Open())
             {
                 _ErrorMessage = Db.ErrorMessage;
                 return false;
             }
-            bool ret = Db.StartTransaction() && Db.ExecNonQuery(string.Format(@"DELETE FROM ""{0}""", CSqLiteDefine.TAB_LINE));
-            string sql = string.Format(@"INSERT INTO ""{0}"" (""{1}"") VALUES ({2})", CSqLiteDefine.TAB_LINE,
+            bool ret = Db.StartTransaction() && (!AllDelete || Db.ExecNonQuery(string.Format(@"DELETE FROM ""{0}""", CSqLiteDefine.TAB_LINE)));
+            string sql = string.Format(@"INSERT OR REPLACE INTO ""{0}"" (""{1}"") VALUES ({2})", CSqLiteDefine.TAB_LINE,
                                        string.Join(@""", """, LINE_COLUMNS.Select(x => x.Name)),
                                        string.Join(", ", LINE_COLUMNS.Select((x, i) => string.Format(":p{0:D2}", i + 1))));
             foreach (T_LINEGROUP rec in LineGrpTbl)
