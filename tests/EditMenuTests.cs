@@ -52,6 +52,41 @@ namespace Tests
         }
 
         /// <summary>
+        /// 初期設定の呼出先：有効にチェック（Mono のセルはクリックで bool を持つ）した番号のない呼出先は断り、
+        /// 番号のある呼出先は有効で登録されて開き直すとチェックが付いている
+        /// </summary>
+        [Fact]
+        public void InitialSetting_EnabledCallTarget_RefusedWithoutNumber_SavedWithNumber()
+        {
+            using (new TestDb())
+            {
+                ProgramBase._stInitSelect.NewSet = false;
+                Assert.True(new AT_1000.Database.CDbTable_CallTransfer().WriteCallTransferTbl(1, 0, 0, 0, 0, "0312345678"));
+                using (var form = new frmInitialSetting())
+                {
+                    form.Show();
+                    var cells = Find<DataGridView>(form, "dgvCall").Rows.Cast<DataGridViewRow>().Select(x => x.Cells[1]).ToList();
+                    cells[2].Value = true;
+                    var refused = Modal.Answer(() => Find<Button>(form, "btnRegist").PerformClick(), Modal.With(DialogResult.OK));
+                    Assert.Contains("電話番号が入力されていません。", refused.Single());
+
+                    cells[2].Value = false;
+                    cells[0].Value = true;
+                    var saved = Modal.Answer(() => Find<Button>(form, "btnRegist").PerformClick(), Modal.With(DialogResult.OK));
+                    Assert.Contains("登録しました。", saved.Single());
+                    form.Close();
+                }
+                using (var form = new frmInitialSetting())
+                {
+                    form.Show();
+                    var ticks = Find<DataGridView>(form, "dgvCall").Rows.Cast<DataGridViewRow>().Select(x => x.Cells[1].Value);
+                    Assert.Equal(new object[] { true, false, false }, ticks);
+                    form.Close();
+                }
+            }
+        }
+
+        /// <summary>
         /// 呼出先編集：電話番号に使えない文字は断り、正しい番号は呼出先に入る
         /// </summary>
         [Fact]

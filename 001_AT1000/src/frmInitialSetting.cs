@@ -719,10 +719,11 @@ namespace AT_1000
             // missing from the list makes Find return null and throw.
             foreach (DataGridViewRow row in dgvCall.Rows)
             {
-                // The Enable cell must hold text that parses as an integer, such as the column's
-                // TrueValue "1" or FalseValue "0". When it does not, the stored Enable is left as
-                // it was.
-                if (int.TryParse(row.Cells[(int)DataGridViewIndex.ENABLE].Value.ToString(), out ivalue))
+                // The Enable cell holds a Boolean (shown from the table, or clicked under Mono) or text
+                // that parses as an integer, such as the column's TrueValue "1" or FalseValue "0".
+                // A Boolean counts as 1 or 0; other text leaves the stored Enable as it was.
+                object enable = row.Cells[(int)DataGridViewIndex.ENABLE].Value;
+                if (int.TryParse(enable is bool ? ((bool)enable ? "1" : "0") : enable.ToString(), out ivalue))
                 {
                     CallTransTbl.Find(x => x.CallId == row.Index + 1).Enable = ivalue;
                 }
