@@ -376,6 +376,7 @@ namespace AT_1000.Database
             catch (Exception ex)
             {
 
+                ret = false;
                 this._ErrorMessage = Db.ErrorMessage + ex.ToString();
 
                 //結果によりコミット/ロールバックを発行
