@@ -280,15 +280,7 @@ namespace AT_1000.Database
                 _ErrorMessage = _Db.ErrorMessage + e.ToString();
                 if (_ConnectMode)
                 {
-                    if (blnResult)
-                    {
-                        _Db.Commit();
-                    }
-                    else
-                    {
-                        _ErrorMessage = _Db.ErrorMessage;
-                        _Db.Rollback();
-                    }
+                    _Db.Rollback();
 
                     _Db.Close(true);
                 }
@@ -373,18 +365,10 @@ namespace AT_1000.Database
                 _ErrorMessage = _Db.ErrorMessage + e.ToString();
                 if (_ConnectMode)
                 {
-                    if (blnResult)
-                    {
-                        _Db.Commit();
-                    }
-                    else
-                    {
-                        _ErrorMessage = _Db.ErrorMessage;
-                        _Db.Rollback();
-                    }
-
+                    _Db.Rollback();
                     _Db.Close(true);
                 }
+                return false;
             }
 
             if (_ConnectMode)
@@ -464,18 +448,10 @@ namespace AT_1000.Database
                 _ErrorMessage = _Db.ErrorMessage + e.ToString();
                 if (_ConnectMode)
                 {
-                    if (blnResult)
-                    {
-                        _Db.Commit();
-                    }
-                    else
-                    {
-                        _ErrorMessage = _Db.ErrorMessage;
-                        _Db.Rollback();
-                    }
-
+                    _Db.Rollback();
                     _Db.Close(true);
                 }
+                return false;
             }
 
             if (_ConnectMode)
