@@ -628,7 +628,7 @@ namespace AT_1000.Database
             {
                 return false;
             }
-            return ExecNonQuery(TRAN_CMD_ISOLATION_LEVEL + TRAN_ISOLATION_LEVEL_STRING[level]);
+            return ret;
         }
 
         /// <summary>
