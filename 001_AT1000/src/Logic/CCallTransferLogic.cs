@@ -427,10 +427,9 @@ namespace AT_1000.Logic
             NumMesSt.SmsMessageOutput = ConvertSmsCodeToSmsMessage( SmsMessage);
           }
         }
-        // Both display fields receive the text exactly as split, with any 'P' characters still in
-        // it.
-        NumMesSt.OuterLineNumber = NumMesSt.OuterLineNumberPause;
-        NumMesSt.SmsCenterNumber = NumMesSt.SmsCenterNumberPause;
+        // Both display fields receive the text as split, with any 'P' characters removed.
+        NumMesSt.OuterLineNumber = DeletePause(NumMesSt.OuterLineNumberPause);
+        NumMesSt.SmsCenterNumber = DeletePause(NumMesSt.SmsCenterNumberPause);
       }
     }
 
