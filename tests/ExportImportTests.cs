@@ -21,6 +21,7 @@ namespace Tests
     {
         /// <summary>
         /// 基本設定・スケジュールを書き出し、データベースを変えてから読み込むと書き出した値に戻る
+        /// （年間スケジュールの年：毎年の 0 は 0 のまま、特定日の 2026 は 2026 のまま）
         /// </summary>
         [Fact]
         public void UsbExportThenImport_RestoresSettingAndSchedule()
@@ -31,6 +32,10 @@ namespace Tests
                 var logic = new CSettingLogic();
                 var pat = new CDbTable_DayPattern();
                 SetValues(logic, pat, "4321", "朝");
+                var year = new CDbTable_Year();
+                Assert.True(year.WriteYearTbl(new List<T_YEAR> {
+                    new T_YEAR { GroupId = 1, ScheduleType = 0, Priority = 4, Year = 0, Month = 5, Day = 5, PatternId = 1, Comment = "" },
+                    new T_YEAR { GroupId = 1, ScheduleType = 0, Priority = 5, Year = 2026, Month = 12, Day = 24, PatternId = 1, Comment = "" } }), year.ErrorMessage);
 
                 var da = new CDataAccess();
                 Assert.True(da.InitSetExport(sd), da.ErrorMessage);
@@ -38,6 +43,7 @@ namespace Tests
                 Assert.True(File.Exists(Path.Combine(sd, "SET", "SET.ATD")));
 
                 SetValues(logic, pat, "9999", "夜");
+                Assert.True(year.WriteYearTbl(new List<T_YEAR>()), year.ErrorMessage);
 
                 Assert.True(da.InitSetImport(sd, true) && da.ErrorMessage == "", da.ErrorMessage);
                 Assert.True(da.ScheduleSetImport(sd, true) && da.ErrorMessage == "", da.ErrorMessage);
@@ -48,6 +54,9 @@ namespace Tests
                 var pats = new List<T_DAYPATTERN>();
                 Assert.True(pat.ReadDayPatternTbl(ref pats));
                 Assert.Equal("朝", pats.Single(x => x.PatternId == 1).PatternName.TrimEnd('\0'));
+                var years = new List<T_YEAR>();
+                Assert.True(year.ReadYearTbl(ref years));
+                Assert.Equal(new[] { 0, 2026 }, years.OrderBy(x => x.Month).Select(x => x.Year));
             }
         }
 

@@ -1409,7 +1409,7 @@ namespace AT_1000.Logic
                                 GroupId = buf[offset++],
                                 ScheduleType = buf[offset++],
                                 Priority = buf[offset++],
-                                Year = buf[offset++],
+                                Year = (buf[offset] == 0 ? 0 : 2000) + buf[offset++],
                                 Month = buf[offset++],
                                 Day = buf[offset++],
                                 WeekNum = buf[offset++],
