@@ -238,6 +238,7 @@ namespace AT_1000.Logic
                 request.UsePassive = true;
                 request.Timeout = DEFAULT_TIMEOUT;
                 request.Method = WebRequestMethods.Ftp.ListDirectory;
+                request.Credentials = cledentials;
 
                 using (FtpWebResponse response = (FtpWebResponse)request.GetResponse())
                 {
@@ -522,6 +523,7 @@ namespace AT_1000.Logic
                 request.UsePassive = true;
                 request.Timeout = DEFAULT_TIMEOUT;
                 request.Method = WebRequestMethods.Ftp.ListDirectory;
+                request.Credentials = cledentials;
 
                 using (FtpWebResponse response = (FtpWebResponse)request.GetResponse())
                 {
@@ -608,6 +610,7 @@ namespace AT_1000.Logic
                 request.UsePassive = true;
                 request.Timeout = DEFAULT_TIMEOUT;
                 request.Method = WebRequestMethods.Ftp.ListDirectory;
+                request.Credentials = cledentials;
 
                 using (FtpWebResponse response = (FtpWebResponse)request.GetResponse())
                 {
@@ -958,6 +961,7 @@ namespace AT_1000.Logic
             {
                 FtpWebRequest request = (FtpWebRequest)WebRequest.Create(sendUri);
                 request.KeepAlive = false;
+                request.Credentials = cledentials;
                 request.UseBinary = true;
                 request.UsePassive = true;
                 request.Timeout = DEFAULT_TIMEOUT;
