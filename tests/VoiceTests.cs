@@ -88,6 +88,10 @@ namespace Tests
             Assert.Equal(CTagListElement.VTML_TagSet.VTML_PAUSE, pause.Tag);
             Assert.Equal(CTagListElement.PauseTypeList.MIDDLE, pause.PauseType);
             Assert.Equal(500, pause.Value);
+
+            // 波形の途中で切れたファイルは読上文章なし（null）
+            File.WriteAllBytes(dst, file.Take(1000).ToArray());
+            Assert.Null(CSoundFileRead.ReadSentenceAt(dst));
         }
 
         [Fact]

@@ -513,6 +513,12 @@ namespace AT_1000.SoundLogic
 
 			// 残りが読み上げ文字
 			Int32 ReadSize = (Int32)(stream.Length - 64 - FileSize);
+			if (ReadSize < 0)
+			{
+				stream.Close();
+				stream.Dispose();
+				return null;
+			}
 			byte[] data = new byte[ReadSize];
 			if (stream.Read(data, 0, ReadSize) != ReadSize)
 			{
