@@ -739,6 +739,11 @@ namespace AT_1000
             // Change detection works on copies so that checking for changes never alters the live
             // tables that Register or Reset will write.
             var check = false;
+            // Nothing was loaded into the form, so there is nothing to compare.
+            if (_LineGrpTbl.Count == 0 || _SettingTbl.Count == 0)
+            {
+                return check;
+            }
             var settingList = new List<T_SETTING>();
             var lineList = new List<T_LINEGROUP>();
             var callList = new List<T_CALLTRANSFER>();
