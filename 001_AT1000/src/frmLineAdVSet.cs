@@ -134,11 +134,14 @@ namespace AT_1000
             CDbTable_LineGroup clsTable2 = new CDbTable_LineGroup();
             CInputCheckLogic clsCheckLogic = new CInputCheckLogic();
 
-            // 設定情報セット
-            SetSettingData(ref _LineGrpTbl, ref _SettingTbl);
+            // 入力値を一時テーブルに取得してチェックする
+            List<T_LINEGROUP> LineGrpTbl_TMP = new List<T_LINEGROUP>(_LineGrpTbl);
+            LineGrpTbl_TMP[_Idx] = CopyLineGroup(_LineGrpTbl[_Idx]);
+            List<T_SETTING> SettingTbl_TMP = new List<T_SETTING> { new T_SETTING { KeyName = "StartupAutoSet" } };
+            SetSettingData(ref LineGrpTbl_TMP, ref SettingTbl_TMP);
 
             // 回線グループデータ
-            if (clsCheckLogic.CheckLineData(_LineGrpTbl) == false)
+            if (clsCheckLogic.CheckLineData(LineGrpTbl_TMP) == false)
             {
                 // メッセージ
                 MessageBox.Show(string.Format("{0}が入力範囲外です。", clsCheckLogic.ErrorMessage),
@@ -150,6 +153,9 @@ namespace AT_1000
                 // DialogResult is left as Cancel, so the modal dialog stays open for correction.
                 return;
             }
+
+            // 設定情報セット
+            SetSettingData(ref _LineGrpTbl, ref _SettingTbl);
 
 
             // 戻り値
@@ -774,6 +780,52 @@ namespace AT_1000
         }
 
         /// <summary>
+        /// 回線設定1行のコピー
+        /// </summary>
+        private static T_LINEGROUP CopyLineGroup(T_LINEGROUP LineGroup)
+        {
+            // Every field is copied, including ones this dialog never writes, so those fields
+            // always compare equal. A field added to T_LINEGROUP but left out here would reset
+            // to its default in the copy and could report a false change.
+            return new T_LINEGROUP
+            {
+                LineId = LineGroup.LineId,
+                UseFlag = LineGroup.UseFlag,
+                GroupId = LineGroup.GroupId,
+                BellCount = LineGroup.BellCount,
+                TollSaver = LineGroup.TollSaver,
+                ParaTel = LineGroup.ParaTel,
+                ParaTelDeley = LineGroup.ParaTelDeley,
+                BusyJudgCount = LineGroup.BusyJudgCount,
+                BusyDetectMethod = LineGroup.BusyDetectMethod,
+                BellOnTime = LineGroup.BellOnTime,
+                BellOffTime = LineGroup.BellOffTime,
+                BellNoFixTime = LineGroup.BellNoFixTime,
+                MessageDeley = LineGroup.MessageDeley,
+                MessageDeleyTime = LineGroup.MessageDeleyTime,
+                NumberDisplay = LineGroup.NumberDisplay,
+                PrimaryResponse = LineGroup.PrimaryResponse,
+                BusyToneCheck = LineGroup.BusyToneCheck,
+                ReverseCheck = LineGroup.ReverseCheck,
+                SilentTime = LineGroup.SilentTime,
+                Cpc = LineGroup.Cpc,
+                CpcDeley = LineGroup.CpcDeley,
+                ConnectionType = LineGroup.ConnectionType,
+                BusyOnDeley = LineGroup.BusyOnDeley,
+                BusyOffDeley = LineGroup.BusyOffDeley,
+                TalkEndDeley = LineGroup.TalkEndDeley,
+                LineLevel = LineGroup.LineLevel,
+                BellLevelCheck = LineGroup.BellLevelCheck,
+                DtCheck = LineGroup.DtCheck,
+                DtOnTime = LineGroup.DtOnTime,
+                DtOffTime = LineGroup.DtOffTime,
+                GroupName = LineGroup.GroupName,
+                MessageChannelId = LineGroup.MessageChannelId,
+                MessageChannelName = LineGroup.MessageChannelName
+            };
+        }
+
+        /// <summary>
         /// 設定内容が変更されているかのチェック
         /// </summary>
         private bool CheckSettingChange()
@@ -802,49 +854,9 @@ namespace AT_1000
             // 回線設定テーブルをコピー
             foreach (T_LINEGROUP LineGroup in _LineGrpTbl)
             {
-                // Every field is copied, including ones this dialog never writes, so those fields
-                // always compare equal. A field added to T_LINEGROUP but left out here would reset
-                // to its default in the copy and could report a false change.
-                T_LINEGROUP tmp = new T_LINEGROUP
-                {
-                    LineId = LineGroup.LineId,
-                    UseFlag = LineGroup.UseFlag,
-                    GroupId = LineGroup.GroupId,
-                    BellCount = LineGroup.BellCount,
-                    TollSaver = LineGroup.TollSaver,
-                    ParaTel = LineGroup.ParaTel,
-                    ParaTelDeley = LineGroup.ParaTelDeley,
-                    BusyJudgCount = LineGroup.BusyJudgCount,
-                    BusyDetectMethod = LineGroup.BusyDetectMethod,
-                    BellOnTime = LineGroup.BellOnTime,
-                    BellOffTime = LineGroup.BellOffTime,
-                    BellNoFixTime = LineGroup.BellNoFixTime,
-                    MessageDeley = LineGroup.MessageDeley,
-                    MessageDeleyTime = LineGroup.MessageDeleyTime,
-                    NumberDisplay = LineGroup.NumberDisplay,
-                    PrimaryResponse = LineGroup.PrimaryResponse,
-                    BusyToneCheck = LineGroup.BusyToneCheck,
-                    ReverseCheck = LineGroup.ReverseCheck,
-                    SilentTime = LineGroup.SilentTime,
-                    Cpc = LineGroup.Cpc,
-                    CpcDeley = LineGroup.CpcDeley,
-                    ConnectionType = LineGroup.ConnectionType,
-                    BusyOnDeley = LineGroup.BusyOnDeley,
-                    BusyOffDeley = LineGroup.BusyOffDeley,
-                    TalkEndDeley = LineGroup.TalkEndDeley,
-                    LineLevel = LineGroup.LineLevel,
-                    BellLevelCheck = LineGroup.BellLevelCheck,
-                    DtCheck = LineGroup.DtCheck,
-                    DtOnTime = LineGroup.DtOnTime,
-                    DtOffTime = LineGroup.DtOffTime,
-                    GroupName = LineGroup.GroupName,
-                    MessageChannelId = LineGroup.MessageChannelId,
-                    MessageChannelName = LineGroup.MessageChannelName
-                };
-
                 // Only the row at _Idx is compared below, but the whole table is copied so that
                 // SetSettingData can index it the same way as the real list.
-                LineGrpTbl_TMP.Add(tmp);
+                LineGrpTbl_TMP.Add(CopyLineGroup(LineGroup));
             }
 
 
