@@ -111,7 +111,7 @@ namespace SoundApp.SoundLogic
 
         public bool DeleteWord(string word)
         {
-            return WordList.Remove(WordList.Where(x => x.Word == word).First());
+            return WordList.Remove(WordList.Where(x => x.Word == word).FirstOrDefault());
         }
         /// <summary>
         /// A missing file returns true and leaves WordList unchanged. Any read or parse exception
