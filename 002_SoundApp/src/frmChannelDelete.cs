@@ -40,7 +40,7 @@ namespace SoundApp
         {
             int ch = 0;
 
-            if (dgvChannel.SelectedRows.Count == 0)
+            if (GetSelectedDataGridView().SelectedRows.Count == 0)
             {
                 ShowMessageDialog(DialogMessage.DeleteChannel_NotSelected, this.Text);
                 return;
@@ -115,6 +115,8 @@ namespace SoundApp
         {
             SoundMenu.Enabled = false;
             dgvChannel.Enabled = false;
+            dgvChannelTab1.Enabled = false;
+            dgvChannelTab2.Enabled = false;
             btnDelete.Enabled = false;
         }
 
@@ -122,6 +124,8 @@ namespace SoundApp
         {
             SoundMenu.Enabled = true;
             dgvChannel.Enabled = true;
+            dgvChannelTab1.Enabled = true;
+            dgvChannelTab2.Enabled = true;
             btnDelete.Enabled = true;
         }
     }
