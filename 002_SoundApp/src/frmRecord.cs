@@ -568,6 +568,8 @@ namespace SoundApp
 			SoundMenu.Enabled = false;
 			
 			dgvChannel.Enabled = false;
+			dgvChannelTab1.Enabled = false;
+			dgvChannelTab2.Enabled = false;
 			tbrTime.Enabled = false;
 
 
@@ -593,6 +595,8 @@ namespace SoundApp
 			SoundMenu.Enabled = false;
 			
 			dgvChannel.Enabled = false;
+			dgvChannelTab1.Enabled = false;
+			dgvChannelTab2.Enabled = false;
 			tbrTime.Enabled = false;
 
 
@@ -618,6 +622,8 @@ namespace SoundApp
 			SoundMenu.Enabled = true;
 			
 			dgvChannel.Enabled = true;
+			dgvChannelTab1.Enabled = true;
+			dgvChannelTab2.Enabled = true;
 			tbrTime.Enabled = true;
 
 
@@ -644,6 +650,8 @@ namespace SoundApp
 			SoundMenu.Enabled = false;
 			
 			dgvChannel.Enabled = false;
+			dgvChannelTab1.Enabled = false;
+			dgvChannelTab2.Enabled = false;
 			tbrTime.Enabled = false;
 
 

@@ -259,6 +259,8 @@ namespace SoundApp
         {
             this.SoundMenu.Enabled = false;
             this.dgvChannel.Enabled = false;
+            this.dgvChannelTab1.Enabled = false;
+            this.dgvChannelTab2.Enabled = false;
             this.textFile.Enabled = false;
             this.btnOpen.Enabled = false;
             this.btnChannelSave.Enabled = false;
@@ -271,6 +273,8 @@ namespace SoundApp
         {
             this.SoundMenu.Enabled = true;
             this.dgvChannel.Enabled = true;
+            this.dgvChannelTab1.Enabled = true;
+            this.dgvChannelTab2.Enabled = true;
             this.textFile.Enabled = true;
             this.btnOpen.Enabled = true;
             // This re-enables the save button even when no valid file is chosen; the File.Exists

@@ -1254,6 +1254,8 @@ namespace SoundApp
             this.SoundMenu.Enabled = false;
 
             this.dgvChannel.Enabled = false;
+            this.dgvChannelTab1.Enabled = false;
+            this.dgvChannelTab2.Enabled = false;
             this.btnReadSentence.Enabled = false;
             this.btnReadTemplate.Enabled = false;
             this.btnSaveSentence.Enabled = false;
@@ -1276,6 +1278,8 @@ namespace SoundApp
             this.SoundMenu.Enabled = true;
 
             this.dgvChannel.Enabled = true;
+            this.dgvChannelTab1.Enabled = true;
+            this.dgvChannelTab2.Enabled = true;
             this.btnReadSentence.Enabled = true;
             this.btnReadTemplate.Enabled = true;
             this.btnSaveSentence.Enabled = true;
