@@ -998,7 +998,7 @@ namespace AT_1000.Logic
                     return false;
                 }
                 //祝日（日）
-                if (bse.Day < 0 || bse.Day > 87)
+                if (bse.Day < 0 || bse.Day > ProgramBase.MAX_HOLIDAY_DAY)
                 {
                     this._ErrorMessage = "祝日（日）";
                     return false;
@@ -1065,7 +1065,7 @@ namespace AT_1000.Logic
                     return false;
                 }
                 //年
-                if (bse.Year < 0 || bse.Year > 2099)
+                if (bse.Year < 0 || bse.Year > Const.YEAR_MAX)
                 {
                     this._ErrorMessage = "年";
                     return false;
@@ -1134,7 +1134,7 @@ namespace AT_1000.Logic
                     }
                 }
                 //年
-                if (bse.Year < 0 || bse.Year > 2099)
+                if (bse.Year < 0 || bse.Year > Const.YEAR_MAX)
                 {
                     if (bse.Year != 255)
                     {

@@ -312,7 +312,7 @@ namespace AT_1000.Share
         {
             // Variable dates use the encoding made by GetValiableDate, (weekNum+3)*10+dayOfWeek.
             // For example, week 2 on day 3 gives 53.
-            return 41 <= day && day <= 87;
+            return Const.DAY_VARIABLE_START <= day && day <= Const.DAY_VARIABLE_LAST;
         }
 
         /// <summary>
