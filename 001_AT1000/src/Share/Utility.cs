@@ -457,11 +457,11 @@ namespace AT_1000.Share
 
             if (IsVariableDate(day))
             {
-                weekNum = (int)day / 10 - 3;
+                weekNum = day / 10 - 3;
             }
             else if (IsFixedDate(day))
             {
-                weekNum = (int)((day - 1) / 7 + 1);
+                weekNum = (day - 1) / 7 + 1;
             }
             return weekNum;
         }
@@ -479,7 +479,7 @@ namespace AT_1000.Share
 
             if (IsVariableDate(day))
             {
-                weekNum = (int)day % 10;
+                weekNum = day % 10;
             }
 
             return weekNum;
