@@ -33,11 +33,6 @@ namespace AT_1000.Database
         private const string TRAN_CMD_COMMIT = "COMMIT";
         private const string TRAN_CMD_ROLLBACK = "ROLLBACK";
 
-        /// <summary>
-        /// The level name from TRAN_ISOLATION_LEVEL_STRING is appended directly after the trailing
-        /// space, giving for example "SET TRANSACTION ISOLATION LEVEL SERIALIZABLE".
-        /// </summary>
-        private const string TRAN_CMD_ISOLATION_LEVEL = "SET TRANSACTION ISOLATION LEVEL ";
         private const string TRAN_CMD_ISOLATION_READ_UNCOMMITTED = "READ UNCOMMITTED";
         private const string TRAN_CMD_ISOLATION_READ_COMMITTED = "READ COMMITTED";
         private const string TRAN_CMD_ISOLATION_REPEATABLE_READ = "REPEATABLE READ";
