@@ -53,7 +53,7 @@ namespace Tests
 
         /// <summary>
         /// 初期設定の呼出先：有効にチェック（Mono のセルはクリックで bool を持つ）した番号のない呼出先は断り、
-        /// 番号のある呼出先は有効で登録されて開き直すとチェックが付いている
+        /// 番号のある呼出先は有効で登録されて開き直すとチェックが付き、番号はポーズ（L）を省いて表示される
         /// </summary>
         [Fact]
         public void InitialSetting_EnabledCallTarget_RefusedWithoutNumber_SavedWithNumber()
@@ -61,7 +61,7 @@ namespace Tests
             using (new TestDb())
             {
                 ProgramBase._stInitSelect.NewSet = false;
-                Assert.True(new AT_1000.Database.CDbTable_CallTransfer().WriteCallTransferTbl(1, 0, 0, 0, 0, "0312345678"));
+                Assert.True(new AT_1000.Database.CDbTable_CallTransfer().WriteCallTransferTbl(1, 0, 0, 0, 0, "0Ls0312E"));
                 using (var form = new frmInitialSetting())
                 {
                     form.Show();
@@ -81,6 +81,7 @@ namespace Tests
                     form.Show();
                     var ticks = Find<DataGridView>(form, "dgvCall").Rows.Cast<DataGridViewRow>().Select(x => x.Cells[1].Value);
                     Assert.Equal(new object[] { true, false, false }, ticks);
+                    Assert.Equal("00312", Find<DataGridView>(form, "dgvCall").Rows[0].Cells[4].Value);
                     form.Close();
                 }
             }

@@ -53,7 +53,7 @@ namespace Tests
                 Assert.Equal("4321", set.PassNumber);
                 var pats = new List<T_DAYPATTERN>();
                 Assert.True(pat.ReadDayPatternTbl(ref pats));
-                Assert.Equal("朝", pats.Single(x => x.PatternId == 1).PatternName.TrimEnd('\0'));
+                Assert.Equal(new[] { "朝", "" }, pats.OrderBy(x => x.PatternId).Select(x => x.PatternName), StringComparer.Ordinal);
                 var years = new List<T_YEAR>();
                 Assert.True(year.ReadYearTbl(ref years));
                 Assert.Equal(new[] { 0, 2026 }, years.OrderBy(x => x.Month).Select(x => x.Year));
@@ -135,7 +135,7 @@ namespace Tests
         }
 
         /// <summary>
-        /// 暗証番号と日課パターン1（使用中）の名称をデータベースへ書き込む
+        /// 暗証番号と日課パターン1（使用中）の名称、名称のない日課パターン2をデータベースへ書き込む
         /// </summary>
         private static void SetValues(CSettingLogic logic, CDbTable_DayPattern pat, string passNumber, string patternName)
         {
@@ -143,7 +143,8 @@ namespace Tests
             Assert.True(logic.ReadSetting(ref set));
             set.PassNumber = passNumber;
             Assert.True(logic.WriteSetting(set), logic.ErrorMessage);
-            var pats = new List<T_DAYPATTERN> { new T_DAYPATTERN { GroupId = 1, PatternId = 1, PatternName = patternName, PatternNamePBS = "", StepFlag = 1, UseFlag = 1 } };
+            var pats = new List<T_DAYPATTERN> { new T_DAYPATTERN { GroupId = 1, PatternId = 1, PatternName = patternName, PatternNamePBS = "", StepFlag = 1, UseFlag = 1 },
+                new T_DAYPATTERN { GroupId = 1, PatternId = 2, PatternName = "", PatternNamePBS = "", StepFlag = 0, UseFlag = 0 } };
             Assert.True(pat.WriteDayPatternTbl(pats), pat.ErrorMessage);
         }
 

@@ -89,7 +89,7 @@ namespace AT_1000
             if (!cDbTable.ReadSystemSetting(ref dtSetting, "Base", "DatabaseVer", false))
             {
                 //設定読み込みに失敗しました。
-                AT_1000.Base.ProgramBase.WriteTextLog(AT_1000.Base.LogType.WARNING, AT_1000.Base.LogClassification.SELECT, 0, string.Format("設定書き込みに失敗しました。({0})", cDbTable.ErrorMessage), 0);
+                AT_1000.Base.ProgramBase.WriteTextLog(AT_1000.Base.LogType.WARNING, AT_1000.Base.LogClassification.SELECT, 0, string.Format("設定読み込みに失敗しました。({0})", cDbTable.ErrorMessage), 0);
                 System.Windows.Forms.MessageBox.Show("設定読み込みに失敗しました。", "AT-1000データ入力ソフト", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                 return;
             }

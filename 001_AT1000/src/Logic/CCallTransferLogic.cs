@@ -427,7 +427,7 @@ namespace AT_1000.Logic
             NumMesSt.SmsMessageOutput = ConvertSmsCodeToSmsMessage( SmsMessage);
           }
         }
-        // Both display fields receive the text as split, with any 'P' characters removed.
+        // Both display fields receive the text as split, with the pause characters 'P' and 'L' removed.
         NumMesSt.OuterLineNumber = DeletePause(NumMesSt.OuterLineNumberPause);
         NumMesSt.SmsCenterNumber = DeletePause(NumMesSt.SmsCenterNumberPause);
       }
@@ -440,8 +440,7 @@ namespace AT_1000.Logic
     /// <returns></returns>
     private string DeletePause(string NumberPause)
     {
-      // Every 'P' is removed by the first Replace, so the second Replace always finds nothing.
-      return NumberPause.Replace('P'.ToString(), string.Empty).Replace('P'.ToString(), string.Empty);
+      return NumberPause.Replace('P'.ToString(), string.Empty).Replace('L'.ToString(), string.Empty);
     }
     /// <summary>
     /// SmsCodeから　SmsMessageに変換する。状態遷移図方式

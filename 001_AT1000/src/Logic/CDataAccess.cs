@@ -440,8 +440,7 @@ namespace AT_1000.Logic
                 {
                     try
                     {
-                        SSPath = Path.Combine(FileName, "TIM", "SCH.ATD");
-                        if (FileSystem.FileExists(SSPath)) { FileSystem.DeleteFile(SSPath); }
+                        if (FileSystem.FileExists(STPath)) { FileSystem.DeleteFile(STPath); }
                     }
                     catch (Exception) { }
                     this._ErrorMessage = string.Format("スケジュール設定書き込み中にエラーが発生しました。（年間タイマー）{0}", ex.Message);
@@ -1336,7 +1335,7 @@ namespace AT_1000.Logic
                         BinaryReader brw = new BinaryReader(fs, Encoding.GetEncoding("Shift_JIS"));
                         // Each record is 84 bytes: 2 IDs, two 40-byte names and 2 flags. The loop
                         // body moves offset by 4 (two IDs, two flags), and the step of 80 makes up
-                        // the 84. Names keep their zero padding.
+                        // the 84. The zero padding of names is removed.
                         for (int offset = 0; offset < buf.Length; offset += 80)
                         {
                             // 日課パターン設定
@@ -1344,8 +1343,8 @@ namespace AT_1000.Logic
                             {
                                 GroupId = buf[offset++],
                                 PatternId = buf[offset++],
-                                PatternName = Encoding.GetEncoding("Shift_JIS").GetString(buf, offset, 40),
-                                PatternNamePBS = Encoding.GetEncoding("Shift_JIS").GetString(buf, offset + 40, 40),
+                                PatternName = Encoding.GetEncoding("Shift_JIS").GetString(buf, offset, 40).Replace("\0", ""),
+                                PatternNamePBS = Encoding.GetEncoding("Shift_JIS").GetString(buf, offset + 40, 40).Replace("\0", ""),
                                 StepFlag = buf[80 + offset++],
                                 UseFlag = buf[80 + offset++]
                             });
@@ -1379,7 +1378,7 @@ namespace AT_1000.Logic
                                 Category = buf[offset++],
                                 Month = buf[offset++],
                                 Day = buf[offset++],
-                                Name = Encoding.GetEncoding("Shift_JIS").GetString(buf, offset, 40),
+                                Name = Encoding.GetEncoding("Shift_JIS").GetString(buf, offset, 40).Replace("\0", ""),
                                 NationalHolidayPattern = buf[40 + offset++],
                                 MondayPattern = buf[40 + offset++],
                                 SundayPattern = buf[40 + offset++],
@@ -1415,7 +1414,7 @@ namespace AT_1000.Logic
                                 WeekNum = buf[offset++],
                                 Week = buf[offset++],
                                 PatternId = buf[offset++],
-                                Comment = Encoding.GetEncoding("Shift_JIS").GetString(buf, offset, 40)
+                                Comment = Encoding.GetEncoding("Shift_JIS").GetString(buf, offset, 40).Replace("\0", "")
                             });
                         }
                     }

@@ -1188,7 +1188,7 @@ namespace AT_1000.Logic
                     }
                 }
                 //祝日フラグ
-                if (bse.HolidayFlag < 0 || bse.HolidayFlag > 20)
+                if (bse.HolidayFlag < 0 || bse.HolidayFlag > ProgramBase.MAX_CALENDAR_HOLIDAYFLAG)
                 {
                     if (bse.HolidayFlag != 255)
                     {
