@@ -22,7 +22,7 @@ namespace Tests
     public class EditMenuTests
     {
         /// <summary>
-        /// 初期設定：短い暗証番号は登録を断り、正しい値は登録されて開き直すと表示される
+        /// 初期設定：短い暗証番号は登録を断り（閉じると破棄を尋ねる）、正しい値は登録されて開き直すと表示される。初期化の後は閉じても尋ねない
         /// </summary>
         [Fact]
         public void InitialSetting_RefusesShortPin_SavesAndShowsItOnReopen()
@@ -36,6 +36,9 @@ namespace Tests
                     Find<TextBox>(form, "txtRemotePassword").Text = "12";
                     var refused = Modal.Answer(() => Find<Button>(form, "btnRegist").PerformClick(), Modal.With(DialogResult.OK));
                     Assert.Contains("最小入力必要文字数", refused.Single());
+                    // 断られた登録は画面の値を登録済みにしないので、閉じると破棄を尋ねる（いいえで画面に残る）
+                    var asked = Modal.Answer(() => form.Close(), Modal.With(DialogResult.No));
+                    Assert.Contains("変更を破棄してよろしいですか？", asked.Single());
 
                     Find<TextBox>(form, "txtRemotePassword").Text = "1234";
                     var saved = Modal.Answer(() => Find<Button>(form, "btnRegist").PerformClick(), Modal.With(DialogResult.OK));
@@ -46,7 +49,10 @@ namespace Tests
                 {
                     form.Show();
                     Assert.Equal("1234", Find<TextBox>(form, "txtRemotePassword").Text);
-                    form.Close();
+                    // 詳細設定の後でも、初期化は全て書き込むので閉じるときに尋ねない
+                    Modal.Answer(() => Find<Button>(form, "btnAdvanceSet").PerformClick(), Modal.With(DialogResult.OK));
+                    Modal.Answer(() => Find<Button>(form, "btnReset").PerformClick(), Modal.With(DialogResult.Yes), Modal.With(DialogResult.OK));
+                    Assert.Empty(Modal.Answer(() => form.Close()));
                 }
             }
         }

@@ -321,6 +321,8 @@ namespace AT_1000
             // 「回線設定」「留守番設定」「自動呼出設定」
             DispSettingData(_LineGrpTbl, _SettingTbl, _CallTransTbl);
 
+            _AutoCallingSetChange = false;
+            _LineAdvSetChange = false;
             // [初期化しました。]
             MessageBox.Show("初期化しました。", "AT-1000データ入力ソフト", MessageBoxButtons.OK, MessageBoxIcon.Information);        
 
@@ -371,36 +373,40 @@ namespace AT_1000
             CInputCheckLogic InputCheckLogic = new CInputCheckLogic();
             string strMessage = string.Empty;
 
-            // DB設定内容を保存用リストへ格納
-            SetSettingData(ref _LineGrpTbl, ref _SettingTbl, ref _CallTransTbl);
+            // DB設定内容を保存用リストへ格納（チェックと書き込みは写しで行う）
+            List<T_SETTING> settingList;
+            List<T_LINEGROUP> lineList;
+            List<T_CALLTRANSFER> callList;
+            CopySettingData(out settingList, out lineList, out callList);
+            SetSettingData(ref lineList, ref settingList, ref callList);
             // 回線設定チェック
-            if (InputCheckLogic.CheckLineData(_LineGrpTbl) == false)
+            if (InputCheckLogic.CheckLineData(lineList) == false)
             {
                 MessageBox.Show(string.Format("{0}が入力範囲外です。", InputCheckLogic.ErrorMessage), "AT-1000データ入力ソフト", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
             // 呼出先設定チェック
-            if (InputCheckLogic.CheckCallTransferData(_CallTransTbl) == false)
+            if (InputCheckLogic.CheckCallTransferData(callList) == false)
             {
                 MessageBox.Show(string.Format("{0}が入力範囲外です。", InputCheckLogic.ErrorMessage), "AT-1000データ入力ソフト", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
             // 暗証番号の文字数チェック
-            if (ProgramBase.LengthCheck("暗証番号", _SettingTbl.Find(x => x.KeyName == "PassNumber").KeyValue, 4, 8, ref strMessage) == false)
+            if (ProgramBase.LengthCheck("暗証番号", settingList.Find(x => x.KeyName == "PassNumber").KeyValue, 4, 8, ref strMessage) == false)
             {
                 MessageBox.Show(strMessage, "AT-1000データ入力ソフト", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
-            if (_SettingTbl.Find(x => x.KeyName == "PassNumber").KeyValue.Length == 0)
+            if (settingList.Find(x => x.KeyName == "PassNumber").KeyValue.Length == 0)
             {
-                if (_CallTransTbl.FindAll(x => x.PassNumberEnable == (int)PassWordEnableValue.ENABLE).Capacity > 1)
+                if (callList.FindAll(x => x.PassNumberEnable == (int)PassWordEnableValue.ENABLE).Capacity > 1)
                 {
                     MessageBox.Show("暗証番号が入力されていません。", "AT-1000データ入力ソフト", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
             }
 
-            foreach (T_CALLTRANSFER item in _CallTransTbl.Where(x => x.PassNumberEnable == (int)PassWordEnableValue.ENABLE))
+            foreach (T_CALLTRANSFER item in callList.Where(x => x.PassNumberEnable == (int)PassWordEnableValue.ENABLE))
             {
                 // A number counts as entered only if it contains at least one digit from 0 to 9.
                 // For example, "-" or an empty string is rejected.
@@ -413,7 +419,7 @@ namespace AT_1000
 
             // Enabled targets need a number even when PIN use is off for them. A target that is
             // both PIN-enabled and enabled is checked twice, with the same result.
-            foreach (T_CALLTRANSFER item in _CallTransTbl.Where(x => x.Enable == (int)EnableValue.ENABLE))
+            foreach (T_CALLTRANSFER item in callList.Where(x => x.Enable == (int)EnableValue.ENABLE))
             {
                 if (item.CallNumber.Where(x => x >= '0' && x <= '9').Count() == 0)
                 {
@@ -423,14 +429,14 @@ namespace AT_1000
             }
 
             // システム設定
-            if (!SettingTbl.WriteSystemSetting(_SettingTbl))
+            if (!SettingTbl.WriteSystemSetting(settingList))
             {
                 CMessageDlg.ShowMessageDialog(this, CMessageDlg.MessageNo.NO47, 7, "AT-1000データ入力ソフト", SettingTbl.ErrorMessage);
 
                 return;
             }
             // 回線設定
-            if (!LineGrpTbl.WriteLineGrpTbl(_LineGrpTbl, false, false))
+            if (!LineGrpTbl.WriteLineGrpTbl(lineList, false, false))
             {
                 // エラーダイアログ表示 "更新に失敗しました。\r\n\r\n" + DB_ErrMsg
                 CMessageDlg.ShowMessageDialog(this, CMessageDlg.MessageNo.NO47, 8, "AT-1000データ入力ソフト", LineGrpTbl.ErrorMessage);
@@ -438,12 +444,17 @@ namespace AT_1000
                 return;
             }
             // 呼出先設定
-            if (!CallTransTbl.WriteCallTransferTbl(_CallTransTbl))
+            if (!CallTransTbl.WriteCallTransferTbl(callList))
             {
                 CMessageDlg.ShowMessageDialog(this, CMessageDlg.MessageNo.NO47, 16, "AT-1000データ入力ソフト", CallTransTbl.ErrorMessage);
 
                 return;
             }
+
+            // 全て書き込めた後に画面の表を写しに替える
+            _SettingTbl = settingList;
+            _LineGrpTbl = lineList;
+            _CallTransTbl = callList;
 
             // 「回線設定」「留守番設定」「自動呼出設定」
             DispSettingData(_LineGrpTbl, _SettingTbl, _CallTransTbl);
@@ -744,86 +755,10 @@ namespace AT_1000
             {
                 return check;
             }
-            var settingList = new List<T_SETTING>();
-            var lineList = new List<T_LINEGROUP>();
-            var callList = new List<T_CALLTRANSFER>();
-
-            // バックアップ
-            // システム設定
-            foreach (T_SETTING item in _SettingTbl)
-            {
-                // オブジェクトを生成
-                T_SETTING Record = new T_SETTING();
-                // テーブルのデータを格納
-                Record.KeyName = item.KeyName;
-                // The copy is made field by field. A field added to T_SETTING is neither copied
-                // nor compared unless it is added here.
-                Record.Section = item.Section;
-                Record.KeyValue = item.KeyValue;
-                Record.DefaultValue = item.DefaultValue;
-                settingList.Add(Record);
-            }
-
-            // 回線設定
-            foreach (T_LINEGROUP item in _LineGrpTbl)
-            {
-                // オブジェクトを生成
-                T_LINEGROUP Record = new T_LINEGROUP();
-                // テーブルのデータを格納
-                Record.LineId = item.LineId;
-                // Every line-group field is copied, but only BellCount and TollSaver are compared
-                // below. Changes to the other fields are tracked through _LineAdvSetChange.
-                Record.UseFlag = item.UseFlag;
-                Record.GroupId = item.GroupId;
-                Record.BellCount = item.BellCount;
-                Record.TollSaver = item.TollSaver;
-                Record.ParaTel = item.ParaTel;
-                Record.ParaTelDeley = item.ParaTelDeley;
-                Record.BusyJudgCount = item.BusyJudgCount;
-                Record.BusyDetectMethod = item.BusyDetectMethod;
-                Record.BellOnTime = item.BellOnTime;
-                Record.BellOffTime = item.BellOffTime;
-                Record.BellNoFixTime = item.BellNoFixTime;
-                Record.MessageDeley = item.MessageDeley;
-                Record.MessageDeleyTime = item.MessageDeleyTime;
-                Record.NumberDisplay = item.NumberDisplay;
-                Record.PrimaryResponse = item.PrimaryResponse;
-                Record.BusyToneCheck = item.BusyToneCheck;
-                Record.ReverseCheck = item.ReverseCheck;
-                Record.SilentTime = item.SilentTime;
-                Record.Cpc = item.Cpc;
-                Record.CpcDeley = item.CpcDeley;
-                Record.ConnectionType = item.ConnectionType;
-                Record.BusyOnDeley = item.BusyOnDeley;
-                Record.BusyOffDeley = item.BusyOffDeley;
-                Record.TalkEndDeley = item.TalkEndDeley;
-                Record.LineLevel = item.LineLevel;
-                Record.BellLevelCheck = item.BellLevelCheck;
-                Record.DtCheck = item.DtCheck;
-                Record.DtOnTime = item.DtOnTime;
-                Record.DtOffTime = item.DtOffTime;
-                Record.GroupName = item.GroupName;
-                Record.MessageChannelId = item.MessageChannelId;
-                Record.MessageChannelName = item.MessageChannelName;
-                lineList.Add(Record);
-            }
-
-            // 呼出先設定
-            foreach (T_CALLTRANSFER item in _CallTransTbl)
-            {
-                // オブジェクトを生成
-                T_CALLTRANSFER Record = new T_CALLTRANSFER();
-                // テーブルのデータを格納
-                Record.CallId = item.CallId;
-                Record.CallType = item.CallType;
-                Record.LineType = item.LineType;
-                Record.Enable = item.Enable;
-                Record.PassNumberEnable = item.PassNumberEnable;
-                // For call targets, only Enable is compared below. Other edits are tracked through
-                // _AutoCallingSetChange.
-                Record.CallNumber = item.CallNumber;
-                callList.Add(Record);
-            }
+            List<T_SETTING> settingList;
+            List<T_LINEGROUP> lineList;
+            List<T_CALLTRANSFER> callList;
+            CopySettingData(out settingList, out lineList, out callList);
             
             // DB設定内容を保存用リストへ格納
             SetSettingData(ref lineList, ref settingList, ref callList);
@@ -945,6 +880,97 @@ namespace AT_1000
             }
 
             return check;
+        }
+
+        /// <summary>
+        /// 設定の写しを作成
+        /// </summary>
+        /// <param name="settingList">システム設定の写し</param>
+        /// <param name="lineList">回線設定の写し</param>
+        /// <param name="callList">呼出先設定の写し</param>
+        private void CopySettingData(out List<T_SETTING> settingList, out List<T_LINEGROUP> lineList, out List<T_CALLTRANSFER> callList)
+        {
+            settingList = new List<T_SETTING>();
+            lineList = new List<T_LINEGROUP>();
+            callList = new List<T_CALLTRANSFER>();
+
+            // バックアップ
+            // システム設定
+            foreach (T_SETTING item in _SettingTbl)
+            {
+                // オブジェクトを生成
+                T_SETTING Record = new T_SETTING();
+                // テーブルのデータを格納
+                Record.KeyName = item.KeyName;
+                // The copy is made field by field. A field added to T_SETTING is neither copied
+                // nor compared unless it is added here.
+                Record.Section = item.Section;
+                Record.KeyValue = item.KeyValue;
+                Record.DefaultValue = item.DefaultValue;
+                settingList.Add(Record);
+            }
+
+            // 回線設定
+            foreach (T_LINEGROUP item in _LineGrpTbl)
+            {
+                // オブジェクトを生成
+                T_LINEGROUP Record = new T_LINEGROUP();
+                // テーブルのデータを格納
+                Record.LineId = item.LineId;
+                // Every line-group field is copied, but only BellCount and TollSaver are compared
+                // in CheckSettingChange. Changes to the other fields are tracked through
+                // _LineAdvSetChange.
+                Record.UseFlag = item.UseFlag;
+                Record.GroupId = item.GroupId;
+                Record.BellCount = item.BellCount;
+                Record.TollSaver = item.TollSaver;
+                Record.ParaTel = item.ParaTel;
+                Record.ParaTelDeley = item.ParaTelDeley;
+                Record.BusyJudgCount = item.BusyJudgCount;
+                Record.BusyDetectMethod = item.BusyDetectMethod;
+                Record.BellOnTime = item.BellOnTime;
+                Record.BellOffTime = item.BellOffTime;
+                Record.BellNoFixTime = item.BellNoFixTime;
+                Record.MessageDeley = item.MessageDeley;
+                Record.MessageDeleyTime = item.MessageDeleyTime;
+                Record.NumberDisplay = item.NumberDisplay;
+                Record.PrimaryResponse = item.PrimaryResponse;
+                Record.BusyToneCheck = item.BusyToneCheck;
+                Record.ReverseCheck = item.ReverseCheck;
+                Record.SilentTime = item.SilentTime;
+                Record.Cpc = item.Cpc;
+                Record.CpcDeley = item.CpcDeley;
+                Record.ConnectionType = item.ConnectionType;
+                Record.BusyOnDeley = item.BusyOnDeley;
+                Record.BusyOffDeley = item.BusyOffDeley;
+                Record.TalkEndDeley = item.TalkEndDeley;
+                Record.LineLevel = item.LineLevel;
+                Record.BellLevelCheck = item.BellLevelCheck;
+                Record.DtCheck = item.DtCheck;
+                Record.DtOnTime = item.DtOnTime;
+                Record.DtOffTime = item.DtOffTime;
+                Record.GroupName = item.GroupName;
+                Record.MessageChannelId = item.MessageChannelId;
+                Record.MessageChannelName = item.MessageChannelName;
+                lineList.Add(Record);
+            }
+
+            // 呼出先設定
+            foreach (T_CALLTRANSFER item in _CallTransTbl)
+            {
+                // オブジェクトを生成
+                T_CALLTRANSFER Record = new T_CALLTRANSFER();
+                // テーブルのデータを格納
+                Record.CallId = item.CallId;
+                Record.CallType = item.CallType;
+                Record.LineType = item.LineType;
+                Record.Enable = item.Enable;
+                Record.PassNumberEnable = item.PassNumberEnable;
+                // For call targets, only Enable is compared in CheckSettingChange. Other edits are
+                // tracked through _AutoCallingSetChange.
+                Record.CallNumber = item.CallNumber;
+                callList.Add(Record);
+            }
         }
 
         /// <summary>
