@@ -192,6 +192,21 @@ namespace Tests
                     var again = new CVoiceCreateLogic();
                     Assert.True(again.ReadSetting(), again.ErrorMessage);
                     Assert.Equal("150", again.SetTbl.Single(x => x.KeyName == "Volume").KeyValue);
+
+                    // 設定の項目（PouseLong）が欠けたフォルダの読込は失敗で終わり、今の設定は変わらない
+                    string broken = Path.Combine(Db.Dir, "broken");
+                    Directory.CreateDirectory(broken);
+                    File.Copy(Path.Combine(folder, "at-1000_voice.db"), Path.Combine(broken, "at-1000_voice.db"));
+                    var db = new AT_1000.Database.CSqLite();
+                    string password = (string)typeof(frmVoiceCreate).GetField("SETTING_DB_PASSWORD", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+                    Assert.True(db.Open(string.Format("Data Source={0};password={1}", Path.Combine(broken, "at-1000_voice.db"), password)), db.ErrorMessage);
+                    Assert.True(db.ExecNonQuery("DELETE FROM t_Setting WHERE Section = 'Hoya' AND KeyName = 'PouseLong'"), db.ErrorMessage);
+                    db.Close(true);
+                    SoundApp.Properties.Settings.Default.FileSavePathHistory = broken;
+                    seen = Modal.Answer(() => Get<Button>(form, "btnSettingRead").PerformClick(), Modal.With(DialogResult.OK), Modal.With(DialogResult.OK));
+                    Assert.Contains("音声合成の設定読み込みに失敗しました", seen.Last());
+                    Assert.True(again.ReadSetting(), again.ErrorMessage);
+                    Assert.Equal("150", again.SetTbl.Single(x => x.KeyName == "Volume").KeyValue);
                 }
                 finally
                 {

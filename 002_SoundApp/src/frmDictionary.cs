@@ -379,7 +379,7 @@ namespace SoundApp
                         // 音声を再生
                         else if (!Player.Play())
                         {
-                            CMessageDialog.ShowMessageDialog(CMessageDialog.DialogMessage.SoundPlayError, VCLogic.ErrorMessage, Text, 36);
+                            CMessageDialog.ShowMessageDialog(CMessageDialog.DialogMessage.SoundPlayError, Player.ErrorMessage, Text, 36);
                         }
                         // Controls are locked even when Play fails. The timer started below finds
                         // the player not playing on its next tick and unlocks them again.

@@ -1364,10 +1364,11 @@ namespace SoundApp
             //指定された設定一覧を取得
             if (DBLogic.ReadSetting() == false)
             {
-                // A read failure is reported, but the import goes on with whatever DBLogic.SetTbl
-                // holds, which may replace the current settings.
                 CMessageDialog.ShowMessageDialog(CMessageDialog.DialogMessage.VoiceCreate_VoiceCreateSettingReadError,
                     DBLogic.ErrorMessage, this.Text, (int)CMessageDialog.Icon.Error);
+                DataBase.Close(true);
+
+                return false;
             }
 
             // The imported database is closed before writing, so the write only touches the local
