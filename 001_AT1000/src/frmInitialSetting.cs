@@ -913,46 +913,10 @@ namespace AT_1000
             // 回線設定
             foreach (T_LINEGROUP item in _LineGrpTbl)
             {
-                // オブジェクトを生成
-                T_LINEGROUP Record = new T_LINEGROUP();
-                // テーブルのデータを格納
-                Record.LineId = item.LineId;
                 // Every line-group field is copied, but only BellCount and TollSaver are compared
                 // in CheckSettingChange. Changes to the other fields are tracked through
                 // _LineAdvSetChange.
-                Record.UseFlag = item.UseFlag;
-                Record.GroupId = item.GroupId;
-                Record.BellCount = item.BellCount;
-                Record.TollSaver = item.TollSaver;
-                Record.ParaTel = item.ParaTel;
-                Record.ParaTelDeley = item.ParaTelDeley;
-                Record.BusyJudgCount = item.BusyJudgCount;
-                Record.BusyDetectMethod = item.BusyDetectMethod;
-                Record.BellOnTime = item.BellOnTime;
-                Record.BellOffTime = item.BellOffTime;
-                Record.BellNoFixTime = item.BellNoFixTime;
-                Record.MessageDeley = item.MessageDeley;
-                Record.MessageDeleyTime = item.MessageDeleyTime;
-                Record.NumberDisplay = item.NumberDisplay;
-                Record.PrimaryResponse = item.PrimaryResponse;
-                Record.BusyToneCheck = item.BusyToneCheck;
-                Record.ReverseCheck = item.ReverseCheck;
-                Record.SilentTime = item.SilentTime;
-                Record.Cpc = item.Cpc;
-                Record.CpcDeley = item.CpcDeley;
-                Record.ConnectionType = item.ConnectionType;
-                Record.BusyOnDeley = item.BusyOnDeley;
-                Record.BusyOffDeley = item.BusyOffDeley;
-                Record.TalkEndDeley = item.TalkEndDeley;
-                Record.LineLevel = item.LineLevel;
-                Record.BellLevelCheck = item.BellLevelCheck;
-                Record.DtCheck = item.DtCheck;
-                Record.DtOnTime = item.DtOnTime;
-                Record.DtOffTime = item.DtOffTime;
-                Record.GroupName = item.GroupName;
-                Record.MessageChannelId = item.MessageChannelId;
-                Record.MessageChannelName = item.MessageChannelName;
-                lineList.Add(Record);
+                lineList.Add(frmLineAdVSet.CopyLineGroup(item));
             }
 
             // 呼出先設定

@@ -782,9 +782,9 @@ namespace AT_1000
         /// <summary>
         /// 回線設定1行のコピー
         /// </summary>
-        private static T_LINEGROUP CopyLineGroup(T_LINEGROUP LineGroup)
+        internal static T_LINEGROUP CopyLineGroup(T_LINEGROUP LineGroup)
         {
-            // Every field is copied, including ones this dialog never writes, so those fields
+            // Every field is copied, including ones the caller never writes, so those fields
             // always compare equal. A field added to T_LINEGROUP but left out here would reset
             // to its default in the copy and could report a false change.
             return new T_LINEGROUP
