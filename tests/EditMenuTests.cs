@@ -68,6 +68,8 @@ namespace Tests
             {
                 ProgramBase._stInitSelect.NewSet = false;
                 Assert.True(new AT_1000.Database.CDbTable_CallTransfer().WriteCallTransferTbl(1, 0, 0, 0, 0, "0Ls0312E"));
+                // 外線番号のない SMS（センター・電話番号・メッセージの３つ）もメッセージを変換して表示する
+                Assert.True(new AT_1000.Database.CDbTable_CallTransfer().WriteCallTransferTbl(2, 1, 0, 0, 0, "0312s0901234s123##E"));
                 using (var form = new frmInitialSetting())
                 {
                     form.Show();
@@ -88,6 +90,7 @@ namespace Tests
                     var ticks = Find<DataGridView>(form, "dgvCall").Rows.Cast<DataGridViewRow>().Select(x => x.Cells[1].Value);
                     Assert.Equal(new object[] { true, false, false }, ticks);
                     Assert.Equal("00312", Find<DataGridView>(form, "dgvCall").Rows[0].Cells[4].Value);
+                    Assert.Equal("123", Find<DataGridView>(form, "dgvCall").Rows[1].Cells[6].Value);
                     form.Close();
                 }
             }

@@ -31,13 +31,16 @@ namespace Tests
                 string sd = Path.Combine(t.Dir, "sd");
                 var logic = new CSettingLogic();
                 var pat = new CDbTable_DayPattern();
+                // 使う日課パターンもカレンダーもないデータベースもスケジュールを書き出せる
+                Assert.True(new CDbTable_Calendar().WriteCalendarTbl(new List<T_CALENDAR>()));
+                var da = new CDataAccess();
+                Assert.True(da.ScheduleSetExport(sd), da.ErrorMessage);
                 SetValues(logic, pat, "4321", "朝");
                 var year = new CDbTable_Year();
                 Assert.True(year.WriteYearTbl(new List<T_YEAR> {
                     new T_YEAR { GroupId = 1, ScheduleType = 0, Priority = 4, Year = 0, Month = 5, Day = 5, PatternId = 1, Comment = "" },
                     new T_YEAR { GroupId = 1, ScheduleType = 0, Priority = 5, Year = 2026, Month = 12, Day = 24, PatternId = 1, Comment = "" } }), year.ErrorMessage);
 
-                var da = new CDataAccess();
                 Assert.True(da.InitSetExport(sd), da.ErrorMessage);
                 Assert.True(da.ScheduleSetExport(sd), da.ErrorMessage);
                 Assert.True(File.Exists(Path.Combine(sd, "SET", "SET.ATD")));

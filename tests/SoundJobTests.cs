@@ -222,6 +222,18 @@ namespace Tests
                 Assert.Equal(20000, dialog.OutputLength);
             }
             Assert.Equal(data, File.ReadAllBytes(output).Skip(64).ToArray());
+
+            // 読めない入力（無いファイル）の変換は失敗（Abort）で閉じ、終了と表示しない
+            using (var dialog = new frmConvertDialog(Path.Combine(Db.Dir, "none.wav"), format, output, 1))
+            {
+                DialogResult result = DialogResult.None;
+                Modal.Answer(() => result = dialog.ShowDialog(), f =>
+                {
+                    Pump(() => !dialog.Converting, 10000);
+                    return dialog.DialogResult == DialogResult.Abort ? DialogResult.Abort : DialogResult.OK;
+                });
+                Assert.Equal(DialogResult.Abort, result);
+            }
         }
 
         [Fact]

@@ -128,7 +128,7 @@ namespace SoundApp
             Converting = false;
             FileWriter.Close();
 
-            if (!e.Cancelled)
+            if (!e.Cancelled && e.Error == null)
             {
                 Progress = 100;
                 Message = "変換が終了しました。";
@@ -298,6 +298,8 @@ namespace SoundApp
                     }
                 }
             }
+            // 周波数・チャネル数・ビット数の違う変換はできない
+            else return false;
 
             return true;
         }

@@ -516,16 +516,15 @@ namespace SoundApp
                             // 録音メッセージテーブル更新
                             this.UpdateMessageTbl();
 
+                            // 現在の読上文章格納
+                            // It is set before the grids are redrawn, since a SelectionChanged
+                            // raised by the redraw compares the text against it.
+                            this.ChannelSpeechText = Text;
+
                             // チャンネル一覧表示
                             this.ShowListView();
 
-                            // ShowListView redraws the grids, which can raise SelectionChanged;
-                            // ChannelSpeechText is set only after this, so that text is compared
-                            // against the old value at that moment.
                             this.Refresh();
-
-                            // 現在の読上文章格納
-                            this.ChannelSpeechText = Text;
                         }
 
                         // 一時作成ファイルを削除する

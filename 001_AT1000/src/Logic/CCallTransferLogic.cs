@@ -377,8 +377,8 @@ namespace AT_1000.Logic
           // first. Otherwise the whole dial string would be stored as the message when the checks
           // below fail.
           SmsMessage = string.Empty;
-          // With three parts there is no outer-line number, and the message code is kept as
-          // entered. SmsMessageOutput stays empty because no conversion is done in this branch.
+          // With three parts there is no outer-line number; the message code is converted as in
+          // the four-part case.
           if (numList.Length == 3) 
           {
             // The message is kept only if it is longer than two characters and ends in "##". The
@@ -401,7 +401,7 @@ namespace AT_1000.Logic
             NumMesSt.SmsCenterNumberPause = numList[0];
             NumMesSt.PhoneNumber = numList[1];
             NumMesSt.SmsMessageInput = SmsMessage;
-            NumMesSt.SmsMessageOutput = string.Empty;
+            NumMesSt.SmsMessageOutput = ConvertSmsCodeToSmsMessage( SmsMessage);
           }
           // ここで、SMS文章の変換
           else if (numList.Length == 4)

@@ -352,12 +352,12 @@ namespace AT_1000.Logic
             DateTime sDate = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);
             DateTime eDate = sDate.AddYears(10).AddMonths(1).AddDays(-1);
             List<T_CALENDAR> list = ScheduleLogic.GetHolidays(sDate, eDate, TempConnect);
-            // Calendars are regenerated only for groups whose day patterns include one with
-            // UseFlag 1. The calendar table is read only afterwards, so the files get the
-            // regenerated rows.
+            // Calendars are regenerated for group 1, which SCH.ATD holds, and for groups whose day
+            // patterns include one with UseFlag 1. The calendar table is read only afterwards, so
+            // the files get the regenerated rows.
             for (int idx = 1; idx <= AT_1000.Base.ProgramBase.MAX_GROUP_COUNT; idx++)
             {
-                if (DayPatternTbl.Any(x => x.GroupId == idx && x.UseFlag == 1))
+                if (idx == 1 || DayPatternTbl.Any(x => x.GroupId == idx && x.UseFlag == 1))
                 {
                     ScheduleLogic.CreateCalendars(idx, sDate, list, TempConnect);
                 }
@@ -387,8 +387,8 @@ namespace AT_1000.Logic
                     {
 
                         // SCH.ATD holds only group 1. WriteDayPatternCount needs at least one
-                        // calendar row for that group, because it reads the first and last rows
-                        // without a null check.
+                        // calendar row for that group (regenerated above), because it reads the
+                        // first and last rows without a null check.
                         this.WriteDayPatternCount(bw, DayStepTbl, CalendarTbl, 1);
                         this.WriteTimer(bw, CalendarTbl, 1);
                         bw.Flush();
